@@ -8,7 +8,6 @@ using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using log4net;
-using FT.DB;
 
 namespace LORVETRO.GenericBL
 {

@@ -18,7 +18,6 @@ using System.Net.Sockets;
 using System.Net.Mail;
 using System.Net.Mime;
 using log4net;
-using ZIP = Interop.XceedZipLib;
 using System.Text.RegularExpressions;
 using System.Net.Http.Headers;
 using System.Xml.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 
-using FT.Encryption;
 using FT.WebAdminBL;
 using GenericBL.UserAuthentication;
 using UserAuthentication = GenericBL.UserAuthentication;

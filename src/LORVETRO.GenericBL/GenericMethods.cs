@@ -5,7 +5,6 @@ using System.IO;
 using System.Net.Mail;
 using System.Text;
 using MSMQHandler;
-using FTILEncryption;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System.Text.RegularExpressions;
 using System.Security.Cryptography;

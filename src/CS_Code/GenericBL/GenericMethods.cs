@@ -1,8 +1,5 @@
-using FT.Banking;
 using FT.Constant;
 using FT.Crypto;
-using FT.DataAccess;
-using FT.Security;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using System;
 using System.Collections.Generic;

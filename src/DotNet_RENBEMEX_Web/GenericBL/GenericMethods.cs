@@ -1,5 +1,3 @@
-using FT.Constants;
-using FT.RENBEMEX.Encryption;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;

@@ -1,5 +1,3 @@
-using Constants;
-using RENBEMEXEncryption;
 using Microsoft.IdentityModel.Tokens;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using Newtonsoft.Json;

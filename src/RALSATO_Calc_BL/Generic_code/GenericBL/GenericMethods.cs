@@ -8,7 +8,6 @@ using iTextSharp.text.pdf;
 using System.Text;
 using System.Web;
 using System.Data;
-using FTIL.Checksum;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 using MSMQHandler;
 

@@ -1,0 +1,10 @@
+namespace LORVETRO.GenericBL
+{
+    public class GenericEnums
+    {
+        public enum OperationType
+        {
+            UNLOCK_USER_PASSWORD = 14
+        }
+    }
+}

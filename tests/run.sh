@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the library and runs its tests under Mono; prints "N passed, N failed".
+set -u
+cd "$(dirname "$0")/.."
+out=$(mktemp)
+dotnet test tests/LORVETRO.GenericBL.Tests.csproj 2>&1 | tee "$out"
+rc=${PIPESTATUS[0]}
+line=$(grep -E "(Passed|Failed)! +- Failed: +[0-9]+, Passed: +[0-9]+" "$out" | tail -1)
+passed=$(echo "$line" | sed -E 's/.*Passed: +([0-9]+).*/\1/')
+failed=$(echo "$line" | sed -E 's/.*Failed: +([0-9]+),.*/\1/')
+rm -f "$out"
+echo "${passed:-0} passed, ${failed:-0} failed"
+[ -n "$line" ] || rc=1
+exit $rc
