@@ -1,7 +1,11 @@
 #!/usr/bin/env bash
-# Builds the library and runs its tests under Mono; prints "N passed, N failed".
+# Builds the library and runs its tests under Mono against a private MariaDB on 127.0.0.1;
+# stops what it started and prints "N passed, N failed".
 set -u
 cd "$(dirname "$0")/.."
+source db/mariadb.sh
+trap db_stop EXIT
+db_start || exit 1
 out=$(mktemp)
 dotnet test tests/LORVETRO.GenericBL.Tests.csproj 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}

@@ -183,7 +183,7 @@ namespace LORVETRO.GenericBL
         {
             if (paymentMode == "ASBA")
             { paymentMode = "1"; }
-            else if (paymentMode == "UPI Or ASBA")
+            else if (paymentMode == "UPI OR ASBA")
             { paymentMode = "3"; }
             else
             { paymentMode = "2"; }

@@ -878,7 +878,7 @@ namespace LORVETRO.GenericBL
         {
             if (System.Web.HttpRuntime.Cache["AppConfig"] == null)
             {
-                PopulateConfigParamsForSL(strConfigPath, false);
+                AddCacheObject("AppConfig", PopulateConfigParamsForSL(strConfigPath, false));
             }
             return (Dictionary<string, string>)System.Web.HttpRuntime.Cache["AppConfig"];
         }
@@ -930,10 +930,10 @@ namespace LORVETRO.GenericBL
                     applicationConfig["FINALYTICS_VERSION_NO"] = GenericMethods.Decrypt(applicationConfig["FINALYTICS_VERSION_NO"]);
 
                 if (applicationConfig.ContainsKey("MAIN_PAGE_TITLE_CAPTION_FINALYTICS"))
-                    applicationConfig["MAIN_PAGE_TITLE_CAPTION_FINALYTICS"] = ConfigManager.AESEncodeDecode(GetConfigParamValue("MAIN_PAGE_TITLE_CAPTION_FINALYTICS"), 'D', "<FINALYTICS_CONFIG_KEY>");
+                    applicationConfig["MAIN_PAGE_TITLE_CAPTION_FINALYTICS"] = ConfigManager.AESEncodeDecode(applicationConfig["MAIN_PAGE_TITLE_CAPTION_FINALYTICS"], 'D', "<FINALYTICS_CONFIG_KEY>");
 
                 if (applicationConfig.ContainsKey("MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"))
-                    applicationConfig["MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"] = ConfigManager.AESEncodeDecode(GetConfigParamValue("MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"), 'D', "<FINALYTICS_CONFIG_KEY>");
+                    applicationConfig["MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"] = ConfigManager.AESEncodeDecode(applicationConfig["MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"], 'D', "<FINALYTICS_CONFIG_KEY>");
 
                 // overrid or get from License
 
@@ -1100,7 +1100,7 @@ namespace LORVETRO.GenericBL
                     UpdateKeyValuefromLicense("EQSIP_EQUITY_INVESTMENT");
                     UpdateKeyValuefromLicense("EQSIP_EQUITY_WITHDRAWAL");
                     UpdateKeyValuefromLicense("EQSIP_MF_INVESTMENT");
-                    UpdateKeyValuefromLicense("EQSIP_MF_WITHDRAWAL ");
+                    UpdateKeyValuefromLicense("EQSIP_MF_WITHDRAWAL");
                     UpdateKeyValuefromLicense("EQSIP_BASKET_INVESTMENT");
                     UpdateKeyValuefromLicense("EQSIP_BASKET_WITHDRAWAL");
                     UpdateKeyValuefromLicense("EQSIP_MSMQ");

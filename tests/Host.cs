@@ -1,0 +1,62 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Web;
+using FT.NetNetLicenseBL;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LORVETRO.GenericBL.Tests
+{
+    /// <summary>
+    /// Plays the host application: the connection file, the licence list and the ASP.NET context it gives the library.
+    /// </summary>
+    public static class Host
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "genericbl-tests-" + Guid.NewGuid().ToString("N"));
+        public static readonly string ConnectionString = Environment.GetEnvironmentVariable("GENERICBL_CONN");
+        private static readonly string[] ConnectionKeys = { "WEBADMIN", "WEBADMINREAD", "ODIN", "ODINFEED", "ODINCONFIG", "OCPROFILE", "OCTRANSACTION", "PGWDB", "DPGWDB", "PMS", "PMS_ODIN", "PMS_TICKERPLANT", "MUTUALFUND", "IPOWEB", "CHARTS", "LICENSING", "AUTHENTICATION", "SCRIPMASTER" };
+
+        static Host()
+        {
+            Directory.CreateDirectory(Folder);
+        }
+
+        public static string WriteConnectionFile()
+        {
+            string path = Path.Combine(Folder, "SingleConStrings.DAT");
+            List<string> lines = new List<string>();
+            foreach (string key in ConnectionKeys)
+                lines.Add(GenericMethods.EncryptPassword(key + "|" + ConnectionString));
+            File.WriteAllText(path, string.Join("\n", lines));
+            return path;
+        }
+
+        /// <summary>Application start-up as a web application runs it, with a licence list that turns nothing on.</summary>
+        public static void Start(List<Feature> licence = null)
+        {
+            GenericConfigManager.LoadApplicationStartupParams(WriteConnectionFile(), licence ?? new List<Feature>(), "NETNET", "WEBBL");
+        }
+
+        public static Feature Off(string key, bool isOverride = false)
+        {
+            return new Feature { MappedConfigKey = key, FeatureValue = "OFF", IsOverride = isOverride, AdditionalInfo = key + " info" };
+        }
+
+        /// <summary>An ASP.NET context for HttpContext.Current.Cache and Server.MapPath, as Mono's hosting needs it.</summary>
+        public static void HttpContextUp()
+        {
+            if (HttpContext.Current != null)
+                return;
+            AppDomain domain = AppDomain.CurrentDomain;
+            domain.SetData(".appPath", Folder + Path.DirectorySeparatorChar);
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".hostingVirtualPath", "/");
+            domain.SetData(".hostingInstallDir", Path.GetDirectoryName(typeof(object).Assembly.Location));
+            domain.SetData(".appId", "genericbl-tests");
+            domain.SetData(".domainId", "genericbl-tests");
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+        }
+    }
+}
