@@ -16,7 +16,6 @@ namespace LORVETRO.GenericBL.Tests
         }
     }
 
-    [Collection("ConfigManager")]
     public class ContactCodecTests
     {
         [Theory]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web;
+using System.Web.Hosting;
 using FT.NetNetLicenseBL;
 using Xunit;
 
@@ -56,7 +57,7 @@ namespace LORVETRO.GenericBL.Tests
             domain.SetData(".hostingInstallDir", Path.GetDirectoryName(typeof(object).Assembly.Location));
             domain.SetData(".appId", "genericbl-tests");
             domain.SetData(".domainId", "genericbl-tests");
-            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(new StringWriter()));
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", new StringWriter()));
         }
     }
 }
