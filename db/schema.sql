@@ -15,6 +15,8 @@ CREATE TABLE tbl_WAForgotPwdParams (nParameterId INT PRIMARY KEY, sValidationTyp
 CREATE TABLE tbl_OCActiveUser (sUserId VARCHAR(50));
 CREATE TABLE tbl_MFExchangeMaster (nExchangeCode INT PRIMARY KEY, sExchangeName VARCHAR(20));
 CREATE TABLE tbl_PGBankMaster (sBankId VARCHAR(20) PRIMARY KEY, sBankName VARCHAR(100));
+CREATE TABLE tbl_WASSOSession (nResponseCode INT, nWAUserId VARCHAR(20), sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sSessionId VARCHAR(100), sClientIP VARCHAR(50), sPassword VARCHAR(200), sNewPassword VARCHAR(200), sInstanceId VARCHAR(50), sTransactionId VARCHAR(50), dCreatedOn TIMESTAMP DEFAULT CURRENT_TIMESTAMP);
+CREATE TABLE tbl_WASSOToken (sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sInstanceId VARCHAR(50));
 CREATE TABLE tbl_SITemplate (nTemplateId INT PRIMARY KEY, sTemplateName VARCHAR(100));
 
 DELIMITER //
@@ -97,6 +99,20 @@ END //
 CREATE PROCEDURE stp_GetBankDetails(IN sBankId VARCHAR(20))
 BEGIN
     SELECT sBankId, sBankName FROM tbl_PGBankMaster WHERE tbl_PGBankMaster.sBankId = sBankId;
+END //
+
+CREATE PROCEDURE stp_WACreateSSOSession(IN nResponseCode INT, IN nWAUserId VARCHAR(20), IN sUserId VARCHAR(50), IN sGroupId VARCHAR(50), IN sSSOTokenId VARCHAR(100), IN sSessionId VARCHAR(100), IN sClientIP VARCHAR(50), IN sPassword VARCHAR(200), IN sNewPassword VARCHAR(200), IN sInstanceId VARCHAR(50), IN sTransactionId VARCHAR(50))
+BEGIN
+    INSERT INTO tbl_WASSOSession (nResponseCode, nWAUserId, sUserId, sGroupId, sSSOTokenId, sSessionId, sClientIP, sPassword, sNewPassword, sInstanceId, sTransactionId)
+    VALUES (nResponseCode, nWAUserId, sUserId, sGroupId, sSSOTokenId, sSessionId, sClientIP, sPassword, sNewPassword, sInstanceId, sTransactionId);
+END //
+
+CREATE PROCEDURE stp_WAUpdateSSOToken(IN sUserId VARCHAR(50), IN sGroupId VARCHAR(50), IN sSSOTokenId VARCHAR(100), IN sInstanceId VARCHAR(50), IN cAction CHAR(1))
+BEGIN
+    DELETE FROM tbl_WASSOToken WHERE tbl_WASSOToken.sUserId = sUserId AND tbl_WASSOToken.sGroupId = sGroupId AND tbl_WASSOToken.sInstanceId = sInstanceId;
+    IF cAction = 'A' THEN
+        INSERT INTO tbl_WASSOToken (sUserId, sGroupId, sSSOTokenId, sInstanceId) VALUES (sUserId, sGroupId, sSSOTokenId, sInstanceId);
+    END IF;
 END //
 
 DELIMITER ;

@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Web;
 using System.Web.Hosting;
+using System.Data;
 using FT.NetNetLicenseBL;
+using MySqlConnector;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -45,11 +47,33 @@ namespace LORVETRO.GenericBL.Tests
             return new Feature { MappedConfigKey = key, FeatureValue = "OFF", IsOverride = isOverride, AdditionalInfo = key + " info" };
         }
 
-        /// <summary>An ASP.NET context for HttpContext.Current.Cache and Server.MapPath, as Mono's hosting needs it.</summary>
-        public static void HttpContextUp()
+        /// <summary>Reads the database straight, to see what the library wrote.</summary>
+        public static DataTable Query(string sql, params object[] values)
         {
-            if (HttpContext.Current != null)
-                return;
+            using (MySqlConnection connection = new MySqlConnection(ConnectionString))
+            using (MySqlCommand command = new MySqlCommand(sql, connection))
+            {
+                for (int i = 0; i < values.Length; i++)
+                    command.Parameters.AddWithValue("@p" + i, values[i]);
+                DataTable table = new DataTable();
+                new MySqlDataAdapter(command).Fill(table);
+                return table;
+            }
+        }
+
+        public static int FreePort()
+        {
+            System.Net.Sockets.TcpListener listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((System.Net.IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>An ASP.NET context for HttpContext.Current.Cache and Server.MapPath, as Mono's hosting needs it;
+        /// disposing it ends the request, so that later calls read the application's own .config again.</summary>
+        public static IDisposable WebRequest()
+        {
             AppDomain domain = AppDomain.CurrentDomain;
             domain.SetData(".appPath", Folder + Path.DirectorySeparatorChar);
             domain.SetData(".appVPath", "/");
@@ -58,6 +82,15 @@ namespace LORVETRO.GenericBL.Tests
             domain.SetData(".appId", "genericbl-tests");
             domain.SetData(".domainId", "genericbl-tests");
             HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", new StringWriter()));
+            return new EndRequest();
+        }
+
+        private class EndRequest : IDisposable
+        {
+            public void Dispose()
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }

@@ -31,18 +31,20 @@ namespace LORVETRO.GenericBL.Tests
         [Fact]
         public void DigitalSignSignsWithTheCertificateUnderTheApplication()
         {
-            Host.HttpContextUp();
-            Openssl("req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 2 -subj /CN=genericbl-test");
-            Openssl("pkcs12 -export -legacy -in cert.pem -inkey key.pem -out sign.pfx -passout pass:secret");
+            using (Host.WebRequest())
+            {
+                Openssl("req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 2 -subj /CN=genericbl-test");
+                Openssl("pkcs12 -export -legacy -in cert.pem -inkey key.pem -out sign.pfx -passout pass:secret");
 
-            string signature = GenericMethods.DigitalSign("~/sign.pfx", "secret", "DPId=12345|BOId=678");
+                string signature = GenericMethods.DigitalSign("~/sign.pfx", "secret", "DPId=12345|BOId=678");
 
-            SignedCms cms = new SignedCms();
-            cms.Decode(Convert.FromBase64String(signature));
-            cms.CheckSignature(true);
-            Assert.Equal("DPId=12345|BOId=678", Encoding.UTF8.GetString(cms.ContentInfo.Content));
-            Assert.Equal("CN=genericbl-test", cms.SignerInfos[0].Certificate.Subject);
-            Assert.Equal("", GenericMethods.DigitalSign("~/missing.pfx", "secret", "DPId=1"));
+                SignedCms cms = new SignedCms();
+                cms.Decode(Convert.FromBase64String(signature));
+                cms.CheckSignature(true);
+                Assert.Equal("DPId=12345|BOId=678", Encoding.UTF8.GetString(cms.ContentInfo.Content));
+                Assert.Equal("CN=genericbl-test", cms.SignerInfos[0].Certificate.Subject);
+                Assert.Equal("", GenericMethods.DigitalSign("~/missing.pfx", "secret", "DPId=1"));
+            }
         }
 
         private static void Openssl(string arguments)

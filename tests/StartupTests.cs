@@ -113,32 +113,34 @@ namespace LORVETRO.GenericBL.Tests
         [Fact]
         public void ClientDictionariesMergeTheLicence()
         {
-            Host.HttpContextUp();
-            Host.Start(new List<Feature> { Host.Off("EQSIP_MF_WITHDRAWAL"), Host.Off("MAILBOX_STATUS") });
-            string path = Host.WriteConnectionFile();
+            using (Host.WebRequest())
+            {
+                Host.Start(new List<Feature> { Host.Off("EQSIP_MF_WITHDRAWAL"), Host.Off("MAILBOX_STATUS") });
+                string path = Host.WriteConnectionFile();
 
-            Dictionary<string, string> sl = GenericConfigManager.GetApplicationConfigurationForSL(path);
+                Dictionary<string, string> sl = GenericConfigManager.GetApplicationConfigurationForSL(path);
 
-            Assert.NotNull(sl);
-            Assert.Same(sl, GenericConfigManager.GetApplicationConfigurationForSL(path));
-            Assert.Equal("NetNet Trade", sl["PRODUCT_NAME"]);
-            Assert.Equal("OFF", sl["EQSIP_MF_WITHDRAWAL"]);
-            Assert.False(sl.ContainsKey("EQSIP_MF_WITHDRAWAL "));
-            Assert.Equal("", sl["SMTPHost"]);
-            Assert.Equal("ON", sl["CONST_SECONDLEVEL_AUTH_STATUS"]);
-            HttpRuntime.Cache.Remove("AppConfig");
+                Assert.NotNull(sl);
+                Assert.Same(sl, GenericConfigManager.GetApplicationConfigurationForSL(path));
+                Assert.Equal("NetNet Trade", sl["PRODUCT_NAME"]);
+                Assert.Equal("OFF", sl["EQSIP_MF_WITHDRAWAL"]);
+                Assert.False(sl.ContainsKey("EQSIP_MF_WITHDRAWAL "));
+                Assert.Equal("", sl["SMTPHost"]);
+                Assert.Equal("ON", sl["CONST_SECONDLEVEL_AUTH_STATUS"]);
+                HttpRuntime.Cache.Remove("AppConfig");
 
-            Dictionary<string, string> finalytics = GenericConfigManager.PopulateConfigParamsForFinalytics(path);
+                Dictionary<string, string> finalytics = GenericConfigManager.PopulateConfigParamsForFinalytics(path);
 
-            Assert.Equal("3.1.0", finalytics["FINALYTICS_VERSION_NO"]);
-            Assert.Equal("Finalytics Title", finalytics["MAIN_PAGE_TITLE_CAPTION_FINALYTICS"]);
-            Assert.Equal("Finalytics Footer", finalytics["MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"]);
-            Assert.Equal(GenericConfigManager.EncodeToBase64("finalytics-api-key"), finalytics["FINALYTICS_API_KEY"]);
-            Assert.Equal("OFF", finalytics["MAILBOX_STATUS"]);
-            Assert.Equal("2", finalytics["2FA_PTN_TYPE"]);
-            Assert.Equal("BASE64", finalytics["FINALYTICS_ENCDEC"]);
-            Assert.Equal("ON", GenericConfigManager.GetPwdSettingStatus());
-            Assert.Equal(2, GenericConfigManager.CreateNetNetMasterColumnCache().Rows.Count);
+                Assert.Equal("3.1.0", finalytics["FINALYTICS_VERSION_NO"]);
+                Assert.Equal("Finalytics Title", finalytics["MAIN_PAGE_TITLE_CAPTION_FINALYTICS"]);
+                Assert.Equal("Finalytics Footer", finalytics["MAIN_PAGE_FOOTER_CAPTION_FINALYTICS"]);
+                Assert.Equal(GenericConfigManager.EncodeToBase64("finalytics-api-key"), finalytics["FINALYTICS_API_KEY"]);
+                Assert.Equal("OFF", finalytics["MAILBOX_STATUS"]);
+                Assert.Equal("2", finalytics["2FA_PTN_TYPE"]);
+                Assert.Equal("BASE64", finalytics["FINALYTICS_ENCDEC"]);
+                Assert.Equal("ON", GenericConfigManager.GetPwdSettingStatus());
+                Assert.Equal(2, GenericConfigManager.CreateNetNetMasterColumnCache().Rows.Count);
+            }
         }
 
         [Fact]

@@ -16,7 +16,7 @@ namespace LORVETRO.GenericBL
     {
 
         private static int AuthenticationMode = 1;
-        private static String HostDateTimeFormat = "dd-MM-yyyy HH:MM:ss:ffff";
+        private static String HostDateTimeFormat = "dd-MM-yyyy HH:mm:ss:ffff";
         public static SSOResponse AuthenticateUser(string APPId, string InstanceId, string UserID, string GroupId, string Password, string NewPassword, bool Required2FAFlag, bool AllowForceLogin, string HostID, string nWAUserId, string strSessionId, string strClientIPAddress, bool bLoginUserBySSOToken, string strSSOToken, string strTransactionId)
         {
             SSOResponse objSSOResponse = new SSOResponse();
