@@ -3,7 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Web;
 using System.Web.Hosting;
+using System.Configuration;
 using System.Data;
+using System.Reflection;
 using FT.NetNetLicenseBL;
 using MySqlConnector;
 using Xunit;
@@ -24,6 +26,7 @@ namespace LORVETRO.GenericBL.Tests
         static Host()
         {
             Directory.CreateDirectory(Folder);
+            Hosting();
         }
 
         public static string WriteConnectionFile()
@@ -70,9 +73,16 @@ namespace LORVETRO.GenericBL.Tests
             return port;
         }
 
-        /// <summary>An ASP.NET context for HttpContext.Current.Cache and Server.MapPath, as Mono's hosting needs it;
-        /// disposing it ends the request, so that later calls read the application's own .config again.</summary>
+        /// <summary>An ASP.NET request for HttpContext.Current.Cache and Server.MapPath; disposing it ends the request.</summary>
         public static IDisposable WebRequest()
+        {
+            EndRequest request = new EndRequest();
+            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", new StringWriter()));
+            return request;
+        }
+
+        /// <summary>The hosting Mono's ASP.NET needs: the test folder is the application.</summary>
+        private static void Hosting()
         {
             AppDomain domain = AppDomain.CurrentDomain;
             domain.SetData(".appPath", Folder + Path.DirectorySeparatorChar);
@@ -81,15 +91,19 @@ namespace LORVETRO.GenericBL.Tests
             domain.SetData(".hostingInstallDir", Path.GetDirectoryName(typeof(object).Assembly.Location));
             domain.SetData(".appId", "genericbl-tests");
             domain.SetData(".domainId", "genericbl-tests");
-            HttpContext.Current = new HttpContext(new SimpleWorkerRequest("", "", new StringWriter()));
-            return new EndRequest();
         }
 
+        /// <summary>Mono's System.Web swaps in its own configuration system, which finds no web.config here;
+        /// ending the request puts the application's .config back for the calls after it.</summary>
         private class EndRequest : IDisposable
         {
+            private static readonly FieldInfo ConfigSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            private readonly object appConfig = ConfigSystem.GetValue(null);
+
             public void Dispose()
             {
                 HttpContext.Current = null;
+                ConfigSystem.SetValue(null, appConfig);
             }
         }
     }

@@ -6,19 +6,29 @@ using Xunit;
 
 namespace LORVETRO.GenericBL.Tests
 {
-    public class SsoTests
+    /// <summary>The AuthService stand-in on a free loopback port for the tests of the class, stopped after them.</summary>
+    public sealed class AuthServiceFixture : IDisposable
     {
-        private static readonly AuthService Service = StartService();
+        public readonly AuthService Service = new AuthService();
 
-        private static AuthService StartService()
+        public AuthServiceFixture()
         {
-            AuthService service = new AuthService();
-            service.Start(Host.FreePort());
-            return service;
+            Service.Start(Host.FreePort());
         }
 
-        public SsoTests()
+        public void Dispose()
         {
+            Service.Stop();
+        }
+    }
+
+    public class SsoTests : IClassFixture<AuthServiceFixture>
+    {
+        private readonly AuthService Service;
+
+        public SsoTests(AuthServiceFixture fixture)
+        {
+            Service = fixture.Service;
             Host.Start();
             GenericConfigManager.SSO_SERVICE_URL = Service.Url;
         }
