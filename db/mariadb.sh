@@ -15,7 +15,7 @@ db_start() {
     { echo "CREATE DATABASE genericbl; CREATE USER 'genericbl'@'127.0.0.1' IDENTIFIED BY 'genericbl';"
       echo "GRANT ALL ON genericbl.* TO 'genericbl'@'127.0.0.1'; USE genericbl;"
       cat "$here"/schema.sql "$here"/seed.sql; } | mariadb --no-defaults --socket="$DB_DIR/mysql.sock" -uroot || { tail -20 "$DB_DIR/server.log"; return 1; }
-    export GENERICBL_CONN="Server=127.0.0.1;Port=$DB_PORT;Database=genericbl;User ID=genericbl;Password=genericbl;"
+    export GENERICBL_CONN="Server=127.0.0.1;Port=$DB_PORT;Database=genericbl;User ID=genericbl;Password=genericbl;AutoEnlist=false;"
 }
 
 db_stop() {

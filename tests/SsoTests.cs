@@ -50,8 +50,8 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("Secret#1", SSO.Decrypt((string)sent[1]));
             DateTime hostTime = DateTime.ParseExact((string)sent[10], "dd-MM-yyyy HH:mm:ss:ffff", null);
             Assert.InRange((DateTime.Now - hostTime).TotalSeconds, 0, 60);
-            DataTable session = Host.Query("select * from tbl_WASSOSession where sTransactionId = 'txn-alice'");
-            Assert.Equal(response.TokenId, session.Rows[0]["sSSOTokenId"]);
+            DataTable session = Host.Query("select * from tbl_WASSOSession where sSSOTokenId = @p0", response.TokenId);
+            Assert.Equal("txn-alice", session.Rows[0]["sTransactionId"]);
             Assert.Equal(GenericMethods.EncryptPassword("Secret#1"), session.Rows[0]["sPassword"]);
         }
 

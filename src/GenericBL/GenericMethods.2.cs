@@ -372,7 +372,7 @@ namespace LORVETRO.GenericBL
                     {
                         strMask += "x";
                     }
-                    strMaskingString = string.Format("{0}{1}{2}{3}", strMaskingString[0], strMaskingString[1], strMask, strMaskingString.Substring(strData.Length - (2)));
+                    strMaskingString = string.Format("{0}{1}{2}{3}", strMaskingString[0], strMaskingString[1], strMask, strMaskingString.Substring(strData.Length - (1)));
                 }
                 else if ((strData.Length - 3) == 0)
                 {

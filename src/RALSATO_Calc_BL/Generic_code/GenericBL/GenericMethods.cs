@@ -1124,7 +1124,7 @@ namespace LORVETRO.GenericBL
             string strHex = string.Empty;
             if (n == 0)
             {
-                return "";
+                return "00";
             }
             else
             {
