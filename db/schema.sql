@@ -17,6 +17,7 @@ CREATE TABLE tbl_MFExchangeMaster (nExchangeCode INT PRIMARY KEY, sExchangeName 
 CREATE TABLE tbl_PGBankMaster (sBankId VARCHAR(20) PRIMARY KEY, sBankName VARCHAR(100));
 CREATE TABLE tbl_WASSOSession (nResponseCode INT, nWAUserId VARCHAR(20), sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sSessionId VARCHAR(100), sClientIP VARCHAR(50), sPassword VARCHAR(200), sNewPassword VARCHAR(200), sInstanceId VARCHAR(50), sTransactionId VARCHAR(50), dCreatedOn TIMESTAMP DEFAULT CURRENT_TIMESTAMP);
 CREATE TABLE tbl_WASSOToken (sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sInstanceId VARCHAR(50));
+CREATE TABLE tbl_WABODLog (sApplication VARCHAR(50) PRIMARY KEY, dLastBODDate DATE);
 CREATE TABLE tbl_SITemplate (nTemplateId INT PRIMARY KEY, sTemplateName VARCHAR(100));
 
 DELIMITER //
@@ -112,6 +113,16 @@ BEGIN
     DELETE FROM tbl_WASSOToken WHERE tbl_WASSOToken.sUserId = sUserId AND tbl_WASSOToken.sGroupId = sGroupId AND tbl_WASSOToken.sInstanceId = sInstanceId;
     IF cAction = 'A' THEN
         INSERT INTO tbl_WASSOToken (sUserId, sGroupId, sSSOTokenId, sInstanceId) VALUES (sUserId, sGroupId, sSSOTokenId, sInstanceId);
+    END IF;
+END //
+
+CREATE PROCEDURE stp_WACheckUpdateBODLogTime(IN sApplication VARCHAR(50))
+BEGIN
+    IF EXISTS (SELECT 1 FROM tbl_WABODLog WHERE tbl_WABODLog.sApplication = sApplication AND dLastBODDate >= CURDATE()) THEN
+        SELECT '1' AS sFlag;
+    ELSE
+        REPLACE INTO tbl_WABODLog (sApplication, dLastBODDate) VALUES (sApplication, CURDATE());
+        SELECT '0' AS sFlag;
     END IF;
 END //
 
