@@ -18,6 +18,27 @@ CREATE TABLE tbl_PGBankMaster (sBankId VARCHAR(20) PRIMARY KEY, sBankName VARCHA
 CREATE TABLE tbl_WASSOSession (nResponseCode INT, nWAUserId VARCHAR(20), sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sSessionId VARCHAR(100), sClientIP VARCHAR(50), sPassword VARCHAR(200), sNewPassword VARCHAR(200), sInstanceId VARCHAR(50), sTransactionId VARCHAR(50), dCreatedOn TIMESTAMP DEFAULT CURRENT_TIMESTAMP);
 CREATE TABLE tbl_WASSOToken (sUserId VARCHAR(50), sGroupId VARCHAR(50), sSSOTokenId VARCHAR(100), sInstanceId VARCHAR(50));
 CREATE TABLE tbl_WABODLog (sApplication VARCHAR(50) PRIMARY KEY, dLastBODDate DATE);
+CREATE TABLE tbl_WAUserMaster (sUserId VARCHAR(50), sGroupId VARCHAR(50), sUserName VARCHAR(100), sEmailId VARCHAR(100), sPAN VARCHAR(10), PRIMARY KEY (sUserId, sGroupId));
+CREATE TABLE tbl_WAOdinManagerSettings (sManagerIP VARCHAR(50) PRIMARY KEY, sOrderResponseQueuePath VARCHAR(500), sDBIP VARCHAR(50), sDBName VARCHAR(50), sDBLoginId VARCHAR(50), sDBPassword VARCHAR(200), nReadWriteMode INT, sMappedManagerIP VARCHAR(50));
+CREATE TABLE tbl_IVRCall (sGroupId VARCHAR(50), sDealerId VARCHAR(50), sUserId VARCHAR(50), sCallStatus VARCHAR(20), dCallDate DATE);
+CREATE TABLE tbl_IVRCallLog LIKE tbl_IVRCall;
+CREATE TABLE tbl_IVRStatus (nStatus INT);
+CREATE TABLE tbl_WATemplateMaster (nTemplateId INT PRIMARY KEY, sTemplateName VARCHAR(100));
+CREATE TABLE tbl_PGProductMaster (sProductId VARCHAR(20), sManagerVersion VARCHAR(20), sProductName VARCHAR(100));
+CREATE TABLE tbl_VTSStateCityMaster (sState VARCHAR(100), sCity VARCHAR(100));
+CREATE TABLE tbl_VTSUserCountry (sUserId VARCHAR(50), sCountryCode VARCHAR(10));
+CREATE TABLE tbl_PGTransaction (sTxnId VARCHAR(50), nAmount DECIMAL(18,2));
+CREATE TABLE tbl_PGTransactionLog LIKE tbl_PGTransaction;
+CREATE TABLE tbl_WASpecialPAN (sPANId VARCHAR(10));
+CREATE TABLE tbl_WAUniqueId (sModule VARCHAR(50), sCounterName VARCHAR(50), nValue INT, PRIMARY KEY (sModule, sCounterName));
+CREATE TABLE tbl_WAEDISRequest (sRequestId VARCHAR(50), dRequestDate DATE);
+CREATE TABLE tbl_WAEDISRequestArchive LIKE tbl_WAEDISRequest;
+CREATE TABLE tbl_WAPledgeRequest (sRequestId VARCHAR(50), dRequestDate DATE);
+CREATE TABLE tbl_WAPledgeRequestArchive LIKE tbl_WAPledgeRequest;
+CREATE TABLE tbl_EDISBrokerConfig (sKey VARCHAR(50), sValue VARCHAR(200));
+CREATE TABLE tbl_WASettlementMaster (sSettlementNo VARCHAR(20), dSettlementDate DATE, cSettlementType CHAR(1));
+CREATE TABLE tbl_WADisclaimer (sDisclaimerId VARCHAR(20), sDisclaimerText VARCHAR(1000));
+CREATE TABLE tbl_WACCLReqRes (sCCLReqType VARCHAR(20), sCCLType VARCHAR(20), sCCLId VARCHAR(20), sTxnRefId VARCHAR(50), sResponse TEXT, dDateTime DATETIME);
 CREATE TABLE tbl_SITemplate (nTemplateId INT PRIMARY KEY, sTemplateName VARCHAR(100));
 
 DELIMITER //
@@ -124,6 +145,130 @@ BEGIN
         REPLACE INTO tbl_WABODLog (sApplication, dLastBODDate) VALUES (sApplication, CURDATE());
         SELECT '0' AS sFlag;
     END IF;
+END //
+
+CREATE PROCEDURE stp_WAGetUserBasicDetails(IN sUserId VARCHAR(50), IN sGroupId VARCHAR(50))
+BEGIN
+    SELECT * FROM tbl_WAUserMaster u WHERE u.sUserId = sUserId AND u.sGroupId = sGroupId;
+END //
+
+CREATE PROCEDURE stp_GetUserDetails(IN sUserId VARCHAR(50), IN sGroupId VARCHAR(50), IN sUserName VARCHAR(100), IN sEmailId VARCHAR(100), IN nMode INT)
+BEGIN
+    SELECT * FROM tbl_WAUserMaster u WHERE u.sUserId = sUserId AND u.sGroupId = sGroupId;
+END //
+
+CREATE PROCEDURE stp_ViewOdinManagerSettings(IN sManagerIP VARCHAR(50))
+BEGIN
+    SELECT * FROM tbl_WAOdinManagerSettings m WHERE m.sManagerIP = sManagerIP;
+END //
+
+CREATE PROCEDURE stp_GetOdinManagerSettings()
+BEGIN
+    SELECT * FROM tbl_WAOdinManagerSettings;
+END //
+
+CREATE PROCEDURE stp_GetIVRReport(IN sGroupId VARCHAR(50), IN sDealerId VARCHAR(50), IN sUserId VARCHAR(50), IN sCallStatus VARCHAR(20), IN sFromDate VARCHAR(20), IN sToDate VARCHAR(20), IN nPageNo INT, IN nRecPerPage INT)
+BEGIN
+    DECLARE nSkip INT DEFAULT (nPageNo - 1) * nRecPerPage;
+    SELECT * FROM tbl_IVRCall c WHERE c.sGroupId = sGroupId AND (sDealerId = '' OR c.sDealerId = sDealerId) AND (sUserId = '' OR c.sUserId = sUserId)
+        AND (sCallStatus = '' OR c.sCallStatus = sCallStatus) AND c.dCallDate BETWEEN STR_TO_DATE(sFromDate, '%d-%m-%Y') AND STR_TO_DATE(sToDate, '%d-%m-%Y')
+        ORDER BY c.dCallDate, c.sUserId LIMIT nSkip, nRecPerPage;
+END //
+
+CREATE PROCEDURE stp_GetIVRStatus()
+BEGIN
+    SELECT nStatus FROM tbl_IVRStatus;
+END //
+
+CREATE PROCEDURE stp_SetIVRStatus(IN sStatus VARCHAR(5))
+BEGIN
+    UPDATE tbl_IVRStatus SET nStatus = sStatus;
+END //
+
+CREATE PROCEDURE stp_IVRDisconnectUsers(IN sUserList VARCHAR(2000))
+BEGIN
+    UPDATE tbl_IVRCall SET sCallStatus = 'DISCONNECTED' WHERE FIND_IN_SET(sUserId, sUserList);
+END //
+
+CREATE PROCEDURE stp_MoveStatusCallData()
+BEGIN
+    INSERT INTO tbl_IVRCallLog SELECT * FROM tbl_IVRCall;
+    DELETE FROM tbl_IVRCall;
+END //
+
+CREATE PROCEDURE stp_WAGetTemplateMaster(IN nTemplateId INT)
+BEGIN
+    SELECT * FROM tbl_WATemplateMaster t WHERE t.nTemplateId = nTemplateId;
+END //
+
+CREATE PROCEDURE stp_GetProductName(IN sProductId VARCHAR(20), IN sManagerVersion VARCHAR(20))
+BEGIN
+    SELECT sProductName FROM tbl_PGProductMaster p WHERE p.sProductId = sProductId AND p.sManagerVersion = sManagerVersion;
+END //
+
+CREATE PROCEDURE stp_VTSSaveOtherStateCityToMasters(IN sState VARCHAR(100), IN sCity VARCHAR(100))
+BEGIN
+    INSERT INTO tbl_VTSStateCityMaster (sState, sCity) VALUES (sState, sCity);
+END //
+
+CREATE PROCEDURE stp_VTSSaveDeleteCountryForUser(IN sUserId VARCHAR(50), IN sCountryCode VARCHAR(10), IN cIndicator CHAR(1))
+BEGIN
+    DELETE FROM tbl_VTSUserCountry WHERE tbl_VTSUserCountry.sUserId = sUserId AND tbl_VTSUserCountry.sCountryCode = sCountryCode;
+    IF cIndicator <> 'D' THEN
+        INSERT INTO tbl_VTSUserCountry (sUserId, sCountryCode) VALUES (sUserId, sCountryCode);
+    END IF;
+    SELECT c.sCountryCode FROM tbl_VTSUserCountry c WHERE c.sUserId = sUserId;
+END //
+
+CREATE PROCEDURE stp_WAStartup()
+BEGIN
+    INSERT INTO tbl_PGTransactionLog SELECT * FROM tbl_PGTransaction;
+    DELETE FROM tbl_PGTransaction;
+END //
+
+CREATE PROCEDURE stp_GetSpecialPANs()
+BEGIN
+    SELECT sPANId FROM tbl_WASpecialPAN;
+END //
+
+CREATE PROCEDURE stp_WAGetNewUniqueId(IN sModule VARCHAR(50), IN sCounterName VARCHAR(50))
+BEGIN
+    INSERT INTO tbl_WAUniqueId (sModule, sCounterName, nValue) VALUES (sModule, sCounterName, 1) ON DUPLICATE KEY UPDATE nValue = nValue + 1;
+    SELECT u.nValue FROM tbl_WAUniqueId u WHERE u.sModule = sModule AND u.sCounterName = sCounterName;
+END //
+
+CREATE PROCEDURE stp_WAUpdateEDISArchiveTables()
+BEGIN
+    INSERT INTO tbl_WAEDISRequestArchive SELECT * FROM tbl_WAEDISRequest WHERE dRequestDate < CURDATE();
+    DELETE FROM tbl_WAEDISRequest WHERE dRequestDate < CURDATE();
+END //
+
+CREATE PROCEDURE stp_WAUpdatePledgeArchiveTables()
+BEGIN
+    INSERT INTO tbl_WAPledgeRequestArchive SELECT * FROM tbl_WAPledgeRequest WHERE dRequestDate < CURDATE();
+    DELETE FROM tbl_WAPledgeRequest WHERE dRequestDate < CURDATE();
+END //
+
+CREATE PROCEDURE stp_GetEDISBrokerConfigDetails()
+BEGIN
+    SELECT sKey, sValue FROM tbl_EDISBrokerConfig;
+END //
+
+CREATE PROCEDURE stp_WAGetSettlementMaster(IN dDate DATETIME, IN cSettlementType CHAR(1))
+BEGIN
+    SELECT * FROM tbl_WASettlementMaster s WHERE s.dSettlementDate >= DATE(dDate) AND s.cSettlementType = cSettlementType;
+END //
+
+CREATE PROCEDURE stp_WAGetDisclaimer(IN sDisclaimerId VARCHAR(20))
+BEGIN
+    SELECT * FROM tbl_WADisclaimer d WHERE sDisclaimerId IN ('', '-1') OR d.sDisclaimerId = sDisclaimerId;
+END //
+
+CREATE PROCEDURE stp_WAGetCCLReqResDetails(IN sCCLReqType VARCHAR(20), IN sCCLId VARCHAR(20), IN sReqId VARCHAR(50), IN dFromDate VARCHAR(20), IN dToDate VARCHAR(20), IN nShowAll INT)
+BEGIN
+    SELECT * FROM tbl_WACCLReqRes r WHERE r.sCCLReqType = sCCLReqType AND (sCCLId = '' OR r.sCCLId = sCCLId) AND (sReqId = '' OR r.sTxnRefId = sReqId)
+        AND (dFromDate IS NULL OR r.dDateTime >= STR_TO_DATE(dFromDate, '%d-%m-%Y')) AND (dToDate IS NULL OR r.dDateTime < STR_TO_DATE(dToDate, '%d-%m-%Y') + INTERVAL 1 DAY)
+    ORDER BY r.dDateTime;
 END //
 
 DELIMITER ;

@@ -173,8 +173,8 @@ INSERT INTO tbl_WAAllowedProduct (sProductId, sAllowedProducts) VALUES
 ('NETNET', '1,2,3,6,12,13');
 
 INSERT INTO tbl_WATitleHeaders (nMenuId, sPageTitle, sErrorMsgTitle) VALUES
-(1, 'Market Watch', 'Market Watch Error'),
-(2, 'Order Book', 'Order Book Error');
+(33, 'Fund Transfer', 'Fund Transfer Error'),
+(34, 'Transfer to Client Account', 'Transfer Error');
 
 INSERT INTO tbl_WAMsgMaster (sMsgCode, sMessage, cFEDisplay) VALUES
 ('WA5', 'Records fetched successfully', TRUE),
@@ -219,3 +219,30 @@ INSERT INTO tbl_FinalyticsConfigParams (sParamName, sParamValue) VALUES
 INSERT INTO tbl_PGBankMaster (sBankId, sBankName) VALUES
 ('101', 'Lorvetro Cooperative Bank'),
 ('102', 'Vetro National Bank');
+
+INSERT INTO tbl_WAUserMaster (sUserId, sGroupId, sUserName, sEmailId, sPAN) VALUES
+('usr1', 'G1', 'Anil Kumar', 'anil@lorvetro.test', 'ABCDE1234F');
+
+INSERT INTO tbl_WAOdinManagerSettings (sManagerIP, sOrderResponseQueuePath, sDBIP, sDBName, sDBLoginId, sDBPassword, nReadWriteMode, sMappedManagerIP) VALUES
+('10.1.1.5', '', '127.0.0.1', 'odin', 'odin', 'Jht9FRUvZi0MbCKWH8CFW9nAyE1m3MmK', 1, '10.1.1.6');
+
+INSERT INTO tbl_IVRCall (sGroupId, sDealerId, sUserId, sCallStatus, dCallDate) VALUES
+('G1', 'D1', 'USR1', 'CONNECTED', '2026-01-10'),
+('G1', 'D1', 'USR2', 'CONNECTED', '2026-01-11'),
+('G2', 'D2', 'USR3', 'MISSED', '2026-01-11');
+
+INSERT INTO tbl_IVRStatus (nStatus) VALUES (0);
+INSERT INTO tbl_WATemplateMaster (nTemplateId, sTemplateName) VALUES (7, 'Dealer template');
+INSERT INTO tbl_PGProductMaster (sProductId, sManagerVersion, sProductName) VALUES ('3', '10.0.0.5', 'Equity Cash');
+INSERT INTO tbl_PGTransaction (sTxnId, nAmount) VALUES ('PG1', 500.00);
+INSERT INTO tbl_WASpecialPAN (sPANId) VALUES ('AAAAA0000A'), ('BBBBB1111B');
+INSERT INTO tbl_WAEDISRequest (sRequestId, dRequestDate) VALUES ('E-OLD', '2020-01-01'), ('E-NEW', '2099-01-01');
+INSERT INTO tbl_WAPledgeRequest (sRequestId, dRequestDate) VALUES ('P-OLD', '2020-01-01');
+INSERT INTO tbl_EDISBrokerConfig (sKey, sValue) VALUES ('DP_ID', '12345678');
+INSERT INTO tbl_WASettlementMaster (sSettlementNo, dSettlementDate, cSettlementType) VALUES ('2099001', '2099-01-01', 'N'), ('2020001', '2020-01-01', 'N');
+INSERT INTO tbl_WADisclaimer (sDisclaimerId, sDisclaimerText) VALUES ('1', 'Payment gateway disclaimer'), ('2', 'Depository disclaimer');
+
+INSERT INTO tbl_WACCLReqRes (sCCLReqType, sCCLType, sCCLId, sTxnRefId, sResponse, dDateTime) VALUES
+('FI', 'NSCCL', 'C1', 'R1', '{"data":{"inquiryResponse":[{"errCd":"E001V002","cliCode":"CL1","amt":"100","segment":"CO","accType":"C","action":"add"},{"errCd":"","cliCode":"CL2","amt":"50","segment":"CM","accType":"P","action":"del"}]}}', '2026-01-10 10:00:00'),
+('FI', 'ICCL', 'C2', 'R2', '{"data":"a,b,FO,d,e,f,CL3,C,75,j,k,l,m,n,o,ADD,q,r,s,Accepted"}', '2026-01-10 11:00:00'),
+('FI', 'MCXCCL', 'C3', 'R3', '{"enquiryresponse":[{"cliCode":"CL4","amt":"20","segment":"CO","accType":"C","action":"add"}]}', '2026-01-10 12:00:00');

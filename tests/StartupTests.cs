@@ -25,7 +25,7 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("OCUSER1", GenericConfigManager.OCUserIdForHA);
             Assert.Equal("2", GenericConfigManager.SECONDLEVEL_PTN_TYPE);
             Assert.Equal(2, GenericConfigManager.DynamicProductTypes.Rows.Count);
-            Assert.Equal("Market Watch", GenericConfigManager.TITLEHEADER_AND_ERRORMSG_DATA.Tables[0].Rows[0]["sPageTitle"]);
+            Assert.Equal("Fund Transfer", GenericConfigManager.TITLEHEADER_AND_ERRORMSG_DATA.Tables[0].Rows[0]["sPageTitle"]);
             Assert.Equal(12, ConfigManager.PASSWORD_LENGTH);
             Assert.Equal(1, ConfigManager.USER_CONTACT_ENCRYPTION_MODE);
             Assert.Equal("LAYOUT1", ConfigManager.LAYOUT_OPTION);
