@@ -39,7 +39,124 @@ CREATE TABLE tbl_EDISBrokerConfig (sKey VARCHAR(50), sValue VARCHAR(200));
 CREATE TABLE tbl_WASettlementMaster (sSettlementNo VARCHAR(20), dSettlementDate DATE, cSettlementType CHAR(1));
 CREATE TABLE tbl_WADisclaimer (sDisclaimerId VARCHAR(20), sDisclaimerText VARCHAR(1000));
 CREATE TABLE tbl_WACCLReqRes (sCCLReqType VARCHAR(20), sCCLType VARCHAR(20), sCCLId VARCHAR(20), sTxnRefId VARCHAR(50), sResponse TEXT, dDateTime DATETIME);
-CREATE TABLE tbl_SITemplate (nTemplateId INT PRIMARY KEY, sTemplateName VARCHAR(100));
+CREATE TABLE tbl_SITemplate (
+    sTemplateId TEXT,
+    sOCInteractiveIPAddress TEXT,
+    sInteractiveRemoteHostName TEXT,
+    sInteractiveIPAddress TEXT,
+    sOCInteractivePort TEXT,
+    sOCBroadcastIP TEXT,
+    sOCBroadcastPort TEXT,
+    sOCInteractiveAddrFormat TEXT,
+    sOCBcastAddrFormat TEXT,
+    sPolicyIPAddress TEXT,
+    sPolicyPort TEXT,
+    sOCSendRequestPath TEXT,
+    sOCProfileRequestPath TEXT,
+    sOCFVRequestPath TEXT,
+    sOCOrderRespQueuePath TEXT,
+    sOCProfileDSNString TEXT,
+    sOCTransactionDSNString TEXT,
+    sOCOdinDSNString TEXT,
+    sOCFeedDSNString TEXT,
+    sOCChartIntraDSNString TEXT,
+    sOCChartHistDSNString TEXT,
+    sParentTemplateId TEXT,
+    sOCUserId TEXT,
+    sSBSBINARYIP TEXT,
+    sSBSBINARYPort TEXT,
+    sBroadcastPolicyPort TEXT,
+    sMultiOC TEXT,
+    sOCInteractiveWSSPort TEXT,
+    sOCBroadcastWSSPort TEXT,
+    sMDAaSURL TEXT,
+    bMDAaSStatus BOOLEAN,
+    bDPHoldStatus BOOLEAN,
+    sDPAutoHold TEXT,
+    JSONData TEXT,
+    sOCSessionRedisURL TEXT,
+    sOCTransOCURL TEXT,
+    sInteractivePort TEXT,
+    sBcastTCPIPAddress TEXT,
+    sBcastTCPIPPort TEXT,
+    sBcastGrpAddress TEXT,
+    sBcastUDPIPAddress TEXT,
+    sBcastUDPIPPort TEXT,
+    sDisableTCPBcast TEXT,
+    sRemoteHostName TEXT,
+    sAutoReconnect TEXT,
+    sAutoReconnectTries TEXT,
+    sAutoReconnectTimeout TEXT,
+    sEnableUnicast TEXT,
+    sRecvBufferSize TEXT,
+    sSendBufferSize TEXT,
+    sTypeOfPacking TEXT,
+    sChartsURL TEXT,
+    sAuthenticateDietURL TEXT,
+    sBrokerInfoDotTxt TEXT,
+    sClientInfoDotTxt TEXT,
+    dtModifiedDate DATETIME,
+    sEnteredBy TEXT,
+    sOCPGQueuePath TEXT,
+    nTemplateId INT PRIMARY KEY,
+    sForgotPwdURL TEXT,
+    sSecInteractiveIPAddress TEXT,
+    sSecInteractivePort TEXT,
+    sSecInteractiveRemoteHostName TEXT,
+    sSecBcastTCPIPAddress TEXT,
+    sSecBcastTCPIPPort TEXT,
+    sSecBcastUDPIPAddress TEXT,
+    sSecBcastUDPIPPort TEXT,
+    sSecBcastRemoteHostName TEXT,
+    sOCDSNString TEXT,
+    sDataDnlMode TEXT,
+    sAllowManDataDwnld TEXT,
+    sChngDataDwnldMode TEXT,
+    sChartURL TEXT,
+    sIntraContns TEXT,
+    sHistoricContns TEXT,
+    sChartFTPServerName TEXT,
+    sChartFTPBasePath TEXT,
+    sChartFTPUserName TEXT,
+    sChartFTPPort TEXT,
+    sChartFTPPwd TEXT,
+    sNewsBcastTCPIPAddress TEXT,
+    sNewsBcastTCPIPPort TEXT,
+    sNewsBcastGrpAddress TEXT,
+    sNewsBcastUDPIPAddress TEXT,
+    sNewsBcastUDPIPPort TEXT,
+    sNewsDisableTCPBcast TEXT,
+    sNewsRemoteHostName TEXT,
+    sNewsAutoReconnect TEXT,
+    sNewsAutoReconnectTries TEXT,
+    sNewsAutoReconnectTimeout TEXT,
+    sNewsEnableUnicast TEXT,
+    sNewsRecvBufferSize TEXT,
+    sNewsSendBufferSize TEXT,
+    sNewsTypeOfPacking TEXT,
+    sNewsTickerPlantHistoryURL TEXT,
+    sNewsTickerPlantStoryURL TEXT,
+    sNewsDowJonesJHistoryURL TEXT,
+    sNewsDowJonesStoryURL TEXT,
+    sNewsInHouseHistoryURL TEXT,
+    sNewsInHouseStoryURL TEXT,
+    nMapSegID INT,
+    sExchSeg TEXT,
+    sDataType TEXT,
+    sTradingDays TEXT,
+    sCompressMode TEXT,
+    sTickDataDays TEXT,
+    bFIUStatus BOOLEAN,
+    sFIURL TEXT,
+    sPathDotTxt TEXT,
+    sPathDotTxt1 TEXT,
+    nLinkLastModifiedDate INT,
+    sDeviceBcastIP TEXT,
+    sDeviceBcastPort TEXT,
+    sDevicePolicyPort TEXT
+);
+CREATE TABLE tbl_WAUserTemplate (sUserId VARCHAR(50), sGroupId VARCHAR(50), sTemplateId VARCHAR(20), PRIMARY KEY (sUserId, sGroupId));
+CREATE TABLE tbl_WAErrorLog (nLogId INT AUTO_INCREMENT PRIMARY KEY, dLogDate DATETIME, sLevel VARCHAR(20), sApplicationName VARCHAR(200), sPageName VARCHAR(200), sFunctionName VARCHAR(200), sServerIP VARCHAR(50), sMessage TEXT, sException TEXT);
 
 DELIMITER //
 
@@ -85,7 +202,7 @@ BEGIN
     CALL stp_GetMsgConfigParams();
     CALL stp_WAGetTitleHeadersAndErrorMsgs();
     CALL stp_GetMsgMaster(NULL);
-    SELECT * FROM tbl_SITemplate;
+    CALL stp_GetAllTemplates(NULL, NULL);
     CALL stp_GetDynamicProductTypes();
     SELECT 1 AS nUnused FROM DUAL WHERE FALSE;
     SELECT nExchangeCode, sProductType FROM tbl_WAExchangeProductTypeMapping;
@@ -269,6 +386,17 @@ BEGIN
     SELECT * FROM tbl_WACCLReqRes r WHERE r.sCCLReqType = sCCLReqType AND (sCCLId = '' OR r.sCCLId = sCCLId) AND (sReqId = '' OR r.sTxnRefId = sReqId)
         AND (dFromDate IS NULL OR r.dDateTime >= STR_TO_DATE(dFromDate, '%d-%m-%Y')) AND (dToDate IS NULL OR r.dDateTime < STR_TO_DATE(dToDate, '%d-%m-%Y') + INTERVAL 1 DAY)
     ORDER BY r.dDateTime;
+END //
+
+CREATE PROCEDURE stp_GetAllTemplates(IN nApiVersion INT, IN sTemplateId VARCHAR(20))
+BEGIN
+    SELECT * FROM tbl_SITemplate t WHERE sTemplateId IS NULL OR t.sTemplateId = sTemplateId ORDER BY t.nTemplateId;
+END //
+
+CREATE PROCEDURE stp_GetDietOdinConfiguration(IN sUserId VARCHAR(50), IN sGroupId VARCHAR(50), IN sActiveOCUserId VARCHAR(50))
+BEGIN
+    SELECT u.sUserId, t.* FROM tbl_WAUserTemplate u JOIN tbl_SITemplate t ON t.sTemplateId = u.sTemplateId
+    WHERE u.sUserId = sUserId AND u.sGroupId = sGroupId;
 END //
 
 DELIMITER ;

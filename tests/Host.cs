@@ -50,6 +50,20 @@ namespace LORVETRO.GenericBL.Tests
             return new Feature { MappedConfigKey = key, FeatureValue = "OFF", IsOverride = isOverride, AdditionalInfo = key + " info" };
         }
 
+        /// <summary>The DBLog logger writes into the database of this run: the host sets its connection string.</summary>
+        public static void DbLogUp()
+        {
+            foreach (log4net.Appender.IAppender appender in log4net.LogManager.GetRepository().GetAppenders())
+            {
+                log4net.Appender.AdoNetAppender dbAppender = appender as log4net.Appender.AdoNetAppender;
+                if (dbAppender != null && dbAppender.ConnectionString != ConnectionString)
+                {
+                    dbAppender.ConnectionString = ConnectionString;
+                    dbAppender.ActivateOptions();
+                }
+            }
+        }
+
         /// <summary>Reads the database straight, to see what the library wrote.</summary>
         public static DataTable Query(string sql, params object[] values)
         {
