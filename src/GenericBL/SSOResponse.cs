@@ -8,6 +8,8 @@ namespace LORVETRO.GenericBL
     /// </summary>
     public class SSOResponse
     {
+        private const string NO_RESPONSE = "No response from SSO service";
+
         #region "----Properties----"
         public bool ResponseStatus { get; set; }
         public int ResponseCode { get; set; }
@@ -23,34 +25,25 @@ namespace LORVETRO.GenericBL
         public void ParseResponse(UserAuthentication.Response objResponse)
         {
             if (objResponse == null)
-            {
-                SetNoResponse();
-                return;
-            }
-            ResponseCode = objResponse.ResponseCode;
-            ResponseMessage = objResponse.ResponseMessage;
-            TokenId = objResponse.TokenID;
-            ResponseStatus = ResponseCode == 0;
+                Parse(ResponseCode, NO_RESPONSE, string.Empty, false);
+            else
+                Parse(objResponse.ResponseCode, objResponse.ResponseMessage, objResponse.TokenID, objResponse.ResponseCode == 0);
         }
 
         public void ParseResponse(UserAuthentication.Response1 objResponse)
         {
             if (objResponse == null)
-            {
-                SetNoResponse();
-                return;
-            }
-            ResponseCode = objResponse.ResponseCode;
-            ResponseMessage = objResponse.ResponseMessage;
-            TokenId = string.Empty;
-            ResponseStatus = ResponseCode == 0;
+                Parse(ResponseCode, NO_RESPONSE, string.Empty, false);
+            else
+                Parse(objResponse.ResponseCode, objResponse.ResponseMessage, string.Empty, objResponse.ResponseCode == 0);
         }
 
-        private void SetNoResponse()
+        private void Parse(int intCode, string strMessage, string strTokenId, bool bStatus)
         {
-            ResponseStatus = false;
-            ResponseMessage = "No response from SSO service";
-            TokenId = string.Empty;
+            ResponseCode = intCode;
+            ResponseMessage = strMessage;
+            TokenId = strTokenId;
+            ResponseStatus = bStatus;
         }
         #endregion
     }
