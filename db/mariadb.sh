@@ -1,8 +1,12 @@
 # Sourced by tests/run.sh and example/run.sh: a private MariaDB on 127.0.0.1 in place of SQL Server.
-# db_start loads db/*.sql and exports GENERICBL_CONN (the connection string); db_stop stops it and removes its folder.
+# free_port prints a free loopback port; db_start loads db/*.sql and exports GENERICBL_CONN (the connection string); db_stop stops it and removes its folder.
+free_port() {
+    python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'
+}
+
 db_start() {
     DB_DIR=$(mktemp -d /tmp/genericbl-db.XXXXXX)
-    DB_PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+    DB_PORT=$(free_port)
     mariadb-install-db --no-defaults --datadir="$DB_DIR/data" --auth-root-authentication-method=normal >"$DB_DIR/install.log" 2>&1 || { cat "$DB_DIR/install.log"; return 1; }
     mariadbd --no-defaults --datadir="$DB_DIR/data" --socket="$DB_DIR/mysql.sock" --pid-file="$DB_DIR/mysql.pid" \
         --bind-address=127.0.0.1 --port="$DB_PORT" --user=root --skip-log-bin >"$DB_DIR/server.log" 2>&1 &

@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 source db/mariadb.sh
 MAIL_DIR=$(mktemp -d /tmp/genericbl-mail.XXXXXX)
 export GENERICBL_MAILBOX="$MAIL_DIR/mailbox"
-export GENERICBL_SMTP_PORT=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+export GENERICBL_SMTP_PORT=$(free_port)
 /usr/bin/python3 -m aiosmtpd -n -l "127.0.0.1:$GENERICBL_SMTP_PORT" -c aiosmtpd.handlers.Mailbox "$GENERICBL_MAILBOX" &
 SMTP_PID=$!
 trap 'kill $SMTP_PID 2>/dev/null; rm -rf "$MAIL_DIR"; db_stop' EXIT

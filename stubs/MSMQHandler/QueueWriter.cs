@@ -9,8 +9,7 @@ namespace MSMQHandler
 {
     public enum MessageFormat
     {
-        ASCII,
-        Binary
+        ASCII
     }
 
     public class QueueWriter

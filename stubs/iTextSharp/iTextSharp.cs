@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using PdfSharp.Drawing;
 using PdfSharp.Fonts;
 using PdfSharp.Pdf;
@@ -73,7 +74,6 @@ namespace iTextSharp.text
     public static class FontFactory
     {
         private static readonly Dictionary<string, string> fontFiles = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        private static Font defaultFont;
 
         static FontFactory()
         {
@@ -95,7 +95,7 @@ namespace iTextSharp.text
 
         internal static Font Default
         {
-            get { return defaultFont ?? (defaultFont = new Font(fontFiles.Count > 0 ? new List<string>(fontFiles.Keys)[0] : "", 12f, Font.NORMAL)); }
+            get { return new Font(fontFiles.Keys.FirstOrDefault() ?? "", 12f, Font.NORMAL); }
         }
 
         private class RegisteredFontResolver : IFontResolver
@@ -256,15 +256,15 @@ namespace iTextSharp.text
             Paragraph paragraph = element as Paragraph;
             foreach (IElement part in paragraph != null ? paragraph.Elements : new List<IElement> { element })
             {
-                if (part is Chunk)
-                    WriteText(((Chunk)part).Content, ((Chunk)part).Font, Element.ALIGN_LEFT, marginLeft, ContentWidth);
-                else if (part is List)
-                    foreach (ListItem item in ((List)part).Items)
-                        WriteText((((List)part).ListSymbol != null ? ((List)part).ListSymbol.Content : "") + item.Content, item.Font, Element.ALIGN_LEFT, marginLeft, ContentWidth);
-                else if (part is Image)
-                    WriteImage((Image)part);
-                else if (part is Table)
-                    WriteTable((Table)part);
+                if (part is Chunk chunk)
+                    WriteText(chunk.Content, chunk.Font, Element.ALIGN_LEFT, marginLeft, ContentWidth);
+                else if (part is List list)
+                    foreach (ListItem item in list.Items)
+                        WriteText((list.ListSymbol != null ? list.ListSymbol.Content : "") + item.Content, item.Font, Element.ALIGN_LEFT, marginLeft, ContentWidth);
+                else if (part is Image image)
+                    WriteImage(image);
+                else if (part is Table table)
+                    WriteTable(table);
             }
             return true;
         }
