@@ -378,7 +378,7 @@ END //
 
 CREATE PROCEDURE stp_WAGetDisclaimer(IN sDisclaimerId VARCHAR(20))
 BEGIN
-    SELECT * FROM tbl_WADisclaimer d WHERE sDisclaimerId IN ('', '-1') OR d.sDisclaimerId = sDisclaimerId;
+    SELECT * FROM tbl_WADisclaimer;
 END //
 
 CREATE PROCEDURE stp_WAGetCCLReqResDetails(IN sCCLReqType VARCHAR(20), IN sCCLId VARCHAR(20), IN sReqId VARCHAR(50), IN dFromDate VARCHAR(20), IN dToDate VARCHAR(20), IN nShowAll INT)

@@ -177,8 +177,10 @@ INSERT INTO tbl_WATitleHeaders (nMenuId, sPageTitle, sErrorMsgTitle) VALUES
 (34, 'Transfer to Client Account', 'Transfer Error');
 
 INSERT INTO tbl_WAMsgMaster (sMsgCode, sMessage, cFEDisplay) VALUES
+('GM1', 'Your request could not be processed, please try again later', TRUE),
 ('WA5', 'Records fetched successfully', TRUE),
 ('WA292', 'Your password has been sent to your registered mobile number', TRUE),
+('WA294', 'Your password could not be sent to your registered mobile number', TRUE),
 ('WA333', 'Session expired, please login again', TRUE),
 ('WA337', 'Invalid user id or password', FALSE),
 ('WA339', 'Your account is locked', TRUE),

@@ -204,6 +204,7 @@ namespace LORVETRO.GenericBL.Tests
                 Assert.Single(GenericMethods.GetSettlementDetails().Tables[0].Rows);
 
                 Assert.Equal("Depository disclaimer", GenericMethods.GetDisclaimerDetails("2").Rows[0]["sDisclaimerText"]);
+                Assert.Equal("Payment gateway disclaimer", GenericMethods.GetDisclaimerDetails("1").Rows[0]["sDisclaimerText"]);
                 Host.Query("insert into tbl_WADisclaimer values ('3', 'Mutual fund disclaimer')");
                 Assert.Equal(0, GenericMethods.GetDisclaimerDetails("3").Rows.Count);
                 Assert.Equal(3, GenericMethods.GetDisclaimerDetails("-1").Rows.Count);

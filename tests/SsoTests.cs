@@ -92,6 +92,9 @@ namespace LORVETRO.GenericBL.Tests
             SSOResponse expired = SSO.ValidateSession("tok", "NETNET", "Net.Net", true, false);
             Assert.False(expired.ResponseStatus);
             Assert.Equal(112, expired.NetNetResponseCode);
+
+            GenericConfigManager.SSO_SERVICE_URL = "http://127.0.0.1:" + Host.FreePort() + "/";
+            Assert.False(SSO.ValidateSession("tok", "NETNET", "Net.Net", true, false).ResponseStatus);
         }
 
         [Fact]

@@ -154,7 +154,7 @@ namespace LORVETRO.GenericBL.Tests
             Assert.True(MsgManager.GetMsgCodeDisplayValue("WA999"));
 
             List<Dictionary<string, string>> sl = MsgManager.PopulateMsgMasterForSL();
-            Assert.Equal(6, sl[0].Count);
+            Assert.Equal(8, sl[0].Count);
             Assert.Equal(new[] { "WA333", "WA337", "WA339" }, sl[1].Keys);
             Assert.Equal("False", sl[1]["WA337"]);
 

@@ -9,10 +9,11 @@ namespace LORVETRO.GenericBL
     public class SSOResponse
     {
         private const string NO_RESPONSE = "No response from SSO service";
+        private const int NO_RESPONSE_CODE = -1;   // no service code: nothing was received
 
         #region "----Properties----"
         public bool ResponseStatus { get; set; }
-        public int ResponseCode { get; set; }
+        public int ResponseCode { get; set; } = NO_RESPONSE_CODE;
         public int NetNetResponseCode { get; set; }
         public string ResponseMessage { get; set; }
         public string TokenId { get; private set; }
