@@ -163,7 +163,9 @@ INSERT INTO tbl_WAApplicationParams (sParamName, sParamValue) VALUES
 ('BASICCHART_INDICATORS', 'AGVvO9jMxp0='),
 ('MAIN_PAGE_TITLE', '2CcgU5iYeqkmEd63QiZNeg=='),
 ('PG_FUNDTRANSFER_RESPONSE_THIRDPARTY_URL', 'http://127.0.0.1:8734/'),
-('CACHE_SERVICE_URL', 'http://127.0.0.1:8735/');
+('CACHE_SERVICE_URL', 'http://127.0.0.1:8735/'),
+('MARKET_PRICE_FROM_LLFC', 'ON'),
+('LLFC_API_URL', 'http://127.0.0.1:8736/');
 
 INSERT INTO tbl_WAMsgConfigParams (sParamName, sParamValue) VALUES
 ('MSG_CONFIG_DEMO', 'FROM_MSG_CONFIG'),

@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using System.Web;
 using FT.Constant;
 using Xunit;
@@ -94,6 +95,24 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("", Field(packet, 58, 16));
             Assert.Contains("LockUserRequest", Path.GetFileName(Directory.GetFiles(queue)[0]));
 
+            File.Delete(Directory.GetFiles(queue)[0]);
+
+            ConfigManager.PASSWORD_LENGTH = 8;
+            try
+            {
+                Assert.True(GenericMethods.WritePasswordToOdinManager("usr1", "G1", "Pass#123", "10.1.1.5", "TXN6", 7, 5501, ref version));
+                packet = OnlyMessage(queue);
+                Assert.Equal(65 + 14 + 2, packet.Length);
+                Assert.Equal("7|TXN6", Field(packet, 67, 14));
+                File.Delete(Directory.GetFiles(queue)[0]);
+                Assert.True(GenericMethods.WriteLockUserReqToOdinManager("usr1", "G1", "Pass#123", "10.1.1.5", "TXN7", 7, 5502, false, "10.0.0.5"));
+                Assert.Equal("7|TXN7", Field(OnlyMessage(queue), 67, 14));
+            }
+            finally
+            {
+                ConfigManager.PASSWORD_LENGTH = 12;
+            }
+
             Assert.False(GenericMethods.WritePasswordToOdinManager("usr1", "G1", "Pass#123", "10.9.9.9", "TXN5", 7, 5501, ref version));
         }
 
@@ -148,6 +167,7 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("Fund Transfer", GenericMethods.GetTitleHeaderAndErrorMsgForNetNet("/pg/senddatapg.aspx?id=1", 1));
             Assert.Equal("Transfer Error", GenericMethods.GetTitleHeaderAndErrorMsgForNetNet("TransferToClientAccount.aspx", 2));
             Assert.Equal("NetNet", GenericMethods.GetTitleHeaderAndErrorMsgForNetNet("NoSuchPage.aspx", 1));
+            Parallel.For(0, 400, i => Assert.Equal(i % 2 == 0 ? "Fund Transfer" : "Transfer to Client Account", GenericMethods.GetTitleHeaderAndErrorMsgForNetNet(i % 2 == 0 ? "SendDataPG.aspx" : "TransferToClientAccount.aspx", 1)));
         }
 
         [Fact]
@@ -209,6 +229,14 @@ namespace LORVETRO.GenericBL.Tests
                 Assert.Equal(0, GenericMethods.GetDisclaimerDetails("3").Rows.Count);
                 Assert.Equal(3, GenericMethods.GetDisclaimerDetails("-1").Rows.Count);
                 Assert.Equal("Mutual fund disclaimer", GenericMethods.GetDisclaimerDetails("3").Rows[0]["sDisclaimerText"]);
+
+                HttpContext request = HttpContext.Current;
+                Parallel.For(0, 400, i =>
+                {
+                    HttpContext.Current = request;
+                    string id = (i % 2 + 1).ToString();
+                    Assert.Equal(id, GenericMethods.GetDisclaimerDetails(id).Rows[0]["sDisclaimerId"]);
+                });
             }
         }
 
@@ -292,7 +320,7 @@ namespace LORVETRO.GenericBL.Tests
         public void SmallHelpersFormatTheirInput()
         {
             Assert.Equal(12550d, GenericMethods.ConvertToPaisa(125.5));
-            Assert.Equal("'a','b'", GenericMethods.FormatStringinInQueryFormat("a,b"));
+            Assert.Equal("'a','O''Brien'", GenericMethods.FormatStringinInQueryFormat("a,O'Brien"));
             Assert.Equal("Trade", GenericMethods.ToPascalCase("tRADE"));
             Assert.Equal("v", GenericMethods.FindDictionaryVal(new Dictionary<string, string> { { "k", "v" } }, "k"));
             Assert.Equal("", GenericMethods.FindDictionaryVal(new Dictionary<string, string>(), "k"));

@@ -34,6 +34,8 @@ namespace LORVETRO.GenericBL.Tests
             Assert.False(GenericMethods.IsNumeric("12a45"));
             Assert.True(GenericMethods.IsNumericTenTwo("1234567890.25"));
             Assert.False(GenericMethods.IsNumericTenTwo("1.234"));
+            Assert.True(GenericMethods.IsValidNegativePrice("-12.5"));
+            Assert.False(GenericMethods.IsValidNegativePrice("12a"));
         }
 
         [Fact]
@@ -77,6 +79,8 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("", GenericMethods.ConvertToDBDate("31-02-2020"));
             Assert.Equal("03/15/2020", GenericMethods.ConvertToSqlDate("15/03/2020", '/'));
             Assert.Equal("15/03/2020", GenericMethods.ConvertToSqlDate("15/03/2020", '/', "DD/MM/YYYY"));
+            Assert.Equal("03/15/2020", GenericMethods.ConvertToSqlDate("15/3/2020", '/'));
+            Assert.Equal("15/03/2020", GenericMethods.ConvertToSqlDate("15/3/2020", '/', "DD/MM/YYYY"));
             Assert.Equal("", GenericMethods.ConvertToSqlDate("15/03/2020", '/', "MM/DD/YYYY"));
             Assert.True(GenericMethods.IsDate("29-02-2020"));
             Assert.False(GenericMethods.IsDate("29-02-2021"));
@@ -246,10 +250,19 @@ namespace LORVETRO.GenericBL.Tests
         [Fact]
         public void BrokerageLegsKeepTheInstrumentKind()
         {
-            XElement legs = Root(GenericMethods.CreateBrokerageXML(JArray.Parse("[{LegIndicator:1,MarketSegmentId:2,Series:'XX',ProductType:'NRML',TransactionType:1,Quantity:50,Price:100,Instrument:'FUTIDX',PriceLocator:1},{LegIndicator:2,MarketSegmentId:1,Series:'EQ',ProductType:'CNC',TransactionType:2,Quantity:5,Price:10,Instrument:'EQUITY',PriceLocator:1}]")));
+            XElement legs = Root(GenericMethods.CreateBrokerageXML(JArray.Parse("[{LegIndicator:1,MarketSegmentId:2,Series:'XX',ProductType:'NRML',TransactionType:1,Quantity:50,Price:100,Instrument:'FUTIDX',PriceLocator:1},{LegIndicator:2,MarketSegmentId:1,Series:'EQ',ProductType:'CNC',TransactionType:2,Quantity:5,Price:10,Instrument:'EQUITY',PriceLocator:1},{LegIndicator:3,MarketSegmentId:1,Series:'EQ',ProductType:'CNC',TransactionType:1,Quantity:5,Price:10,Instrument:'EQ',PriceLocator:1}]")));
 
-            Assert.Equal(new[] { "FUT", "" }, legs.Elements("LegDetails").Select(e => (string)e.Attribute("sInstrumentName")));
+            Assert.Equal(new[] { "FUT", "", "" }, legs.Elements("LegDetails").Select(e => (string)e.Attribute("sInstrumentName")));
             Assert.Equal("50", (string)legs.Element("LegDetails").Attribute("nQuantity"));
+        }
+
+        [Fact]
+        public void ADocumentThatFailsToBuildComesBackEmpty()
+        {
+            Assert.Equal("", GenericMethods.CreateRevokeXMDetailsXML(JArray.Parse("['INE001A01036']")));
+            Assert.Equal("", GenericMethods.CreateEDISRevokeRespDetailsXML(JArray.Parse("[{Status:'0',Errorcode:'000',RevocReqTxnId:'AB20777',RevocResTxnId:'R1'}]")));
+            Assert.Equal("", GenericMethods.CreateXMLFromArray(JArray.Parse("[{Id:1}]"), "Users", "User", "Id"));
+            Assert.Equal("", GenericMethods.CreateBrokerageXML(JArray.Parse("[{LegIndicator:1,MarketSegmentId:2}]")));
         }
     }
 

@@ -83,7 +83,9 @@ namespace LORVETRO.GenericBL.Tests
         {
             Mailbox.PointAtServer();
             string plain = Mailbox.Unique("Scheduler report");
-            Assert.Equal(0, GenericMethods.SendMail("noreply@lorvetro.test", new List<string> { "c@x.test" }, plain, "All jobs done", new List<string> { Attachment("jobs.csv", "job,ok") }, false));
+            string jobs = Attachment("jobs.csv", "job,ok");
+            Assert.Equal(0, GenericMethods.SendMail("noreply@lorvetro.test", new List<string> { "c@x.test" }, plain, "All jobs done", new List<string> { jobs }, false));
+            new FileStream(jobs, FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
             string mail = Mailbox.Find(plain);
             Assert.Contains("All jobs done", mail);
             Assert.Contains("filename=jobs.csv", mail);
@@ -107,7 +109,9 @@ namespace LORVETRO.GenericBL.Tests
 
             Assert.NotEqual("", GenericMethods.SendMailToUser("noreply@lorvetro.test", "e@x.test", "Nobody listens", new StringBuilder("x"), ""));
             Assert.Equal(1, GenericMethods.SendMail("noreply@lorvetro.test", to, "Nobody listens", "x", new List<string>(), false));
-            Assert.StartsWith("-1|", GenericMethods.SendMailToUser("noreply@lorvetro.test", to, "Nobody listens", "x", new List<string>(), false));
+            string held = Attachment("held.txt", "x");
+            Assert.StartsWith("-1|", GenericMethods.SendMailToUser("noreply@lorvetro.test", to, "Nobody listens", "x", new List<string> { held }, false));
+            new FileStream(held, FileMode.Open, FileAccess.Write, FileShare.None).Dispose();
             Assert.Equal("", GenericMethods.SendMailToUser("noreply@lorvetro.test", to, new List<string>(), "Nobody listens", "x", new List<string>(), false, "TXN2", "", ""));
         }
 

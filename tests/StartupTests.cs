@@ -31,6 +31,7 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("LAYOUT1", ConfigManager.LAYOUT_OPTION);
             Assert.True(GenericConfigManager.PG_ACTIVE_STATUS);
             Assert.Equal(10, PGConfigManager.PG_PROXY_PORT);
+            Assert.Equal("http://127.0.0.1:8736/", ConfigManager.LLFC_API_URL);
             Assert.Equal(10, AdminConfigManager.MAX_USER_COUNT);
             Assert.Equal("EBUZZ_API_KEY_VALUE", eBuzzConfigManager.EBUZZ_API_KEY);
             Assert.Equal("Records fetched successfully", MsgManager.GetMsgCodeValue("WA5"));
@@ -82,6 +83,16 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal(10, IPOConfigManager.IPO_APPLICATION_NUMBER_LENGTH);
             Assert.Equal("3", IPOConfigManager.IPO_PAYMENT_MODES);
             Assert.Equal("", IPOConfigManager.OFS_ALLOWED);
+
+            config.Remove("PG_ING_OTAC_FAILUREATTEMPTS");
+            config.Remove("PG_PROXY_PORT");
+            config.Remove("PG_PNB_PROXY_PORT");
+            PGConfigManager.PopulateConfigParams(config);
+            MFConfigManager.PopulateConfigParams(config);
+            Assert.Equal(3, PGConfigManager.OTAC_FAILUREATTEMPTS);
+            Assert.Equal(8080, PGConfigManager.PG_PROXY_PORT);
+            Assert.Equal(8080, PGConfigManager.PG_PNB_PROXY_PORT);
+            Assert.Equal(8080, MFConfigManager.MF_PROXY_PORT);
         }
 
         [Fact]

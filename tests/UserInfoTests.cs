@@ -34,6 +34,21 @@ namespace LORVETRO.GenericBL.Tests
         }
 
         [Fact]
+        public void UserInfoFailsWhenTheDatabaseFails()
+        {
+            Host.Start();
+            GenericConfigManager.OCPROFILEDB_CONN_STRING = "Server=127.0.0.1;Port=" + Host.FreePort() + ";Uid=nobody";
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => new UserInfo("usr1", "G1", "ON"));
+            }
+            finally
+            {
+                Host.Start();
+            }
+        }
+
+        [Fact]
         public void UserInfoTakesAPassedDataSetOrTheConfiguration()
         {
             Host.Start();
@@ -53,6 +68,9 @@ namespace LORVETRO.GenericBL.Tests
             Assert.Equal("10.2.2.2", fromConfig.OCInteractiveIPAddress);
             Assert.Equal("", fromConfig.TemplateId);
             Assert.Equal(ConfigManager.CACHE_SERVICE_URL, fromConfig.FundSummaryCacheServiceURL);
+
+            login.Tables.RemoveAt(3);
+            Assert.Equal(Host.ConnectionString, new UserInfo("usr1", "G1", "ON", login).WEBADMINConString);
 
             UserInfo fromTemplate = new UserInfo("ON", SITemplate.GetSITemplateByID("T1"));
             Assert.Equal("T1", fromTemplate.TemplateId);
@@ -139,6 +157,11 @@ namespace LORVETRO.GenericBL.Tests
                 ConfigManager.NETNETADMIN_REST_API_LOGGING = "ON";
                 ErrorLog.WriteLog("Api", "Call", "info " + marker);
                 Assert.Equal("Info", Host.Query("select sApplicationName from tbl_WAErrorLog where sMessage = @p0", "info " + marker).Rows[0][0]);
+
+                Parallel.For(0, 40, i => ErrorLog.WriteLog("P" + i, "Call", false, new InvalidOperationException("race " + marker + " P" + i)));
+                DataTable raced = Host.Query("select sPageName, sMessage from tbl_WAErrorLog where sMessage like @p0", "race " + marker + "%");
+                Assert.Equal(40, raced.Rows.Count);
+                Assert.All(raced.AsEnumerable(), r => Assert.EndsWith(" " + r["sPageName"], (string)r["sMessage"]));
             }
             finally
             {
@@ -200,6 +223,9 @@ namespace LORVETRO.GenericBL.Tests
                 ResourceManager.UpdateDictionary(Names("BUY", "Buy"), "en-IN");
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-IN");
                 Assert.Equal("Buy", ResourceManager.GetCultureSpecificNames("BUY"));
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("hi-IN");
+                Assert.Equal("खरीदें", ResourceManager.GetCultureSpecificNames("BUY"));
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-IN");
 
                 ConfigManager.CACHE_EXPIRATION_DURATION = -1;
                 Assert.True(ResourceManager.ValidateTime());
@@ -209,6 +235,25 @@ namespace LORVETRO.GenericBL.Tests
             {
                 Thread.CurrentThread.CurrentUICulture = before;
             }
+        }
+
+        [Fact]
+        public void ReadersSeeEveryNameWhileTheCultureReloads()
+        {
+            DataTable names = Names(Enumerable.Range(0, 500).SelectMany(i => new[] { "K" + i, "V" + i }).ToArray());
+            ConfigManager.CACHE_EXPIRATION_DURATION = -1;
+            ResourceManager.ValidateTime();
+            ResourceManager.UpdateDictionary(names, "en-IN");
+
+            int wrong = 0;
+            Task reload = Task.Run(() => { for (int i = 0; i < 200; i++) ResourceManager.UpdateDictionary(names, "en-IN"); });
+            while (!reload.IsCompleted)
+                for (int i = 0; i < 500; i += 50)
+                    if (ResourceManager.GetCultureSpecificNames("K" + i) != "V" + i)
+                        wrong++;
+
+            ResourceManager.ValidateTime();
+            Assert.Equal(0, wrong);
         }
     }
 

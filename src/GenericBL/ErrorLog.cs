@@ -64,10 +64,10 @@ namespace LORVETRO.GenericBL
         {
             ILog log = LogManager.GetLogger("DBLog");
            
-            log4net.GlobalContext.Properties["PageName"] = strPageName;
-            log4net.GlobalContext.Properties["ApplicationName"] = strAppName;
-            log4net.GlobalContext.Properties["FunctionName"] = strFuncName;
-            log4net.GlobalContext.Properties["ServerIP"] = strServerName;
+            log4net.ThreadContext.Properties["PageName"] = strPageName;
+            log4net.ThreadContext.Properties["ApplicationName"] = strAppName;
+            log4net.ThreadContext.Properties["FunctionName"] = strFuncName;
+            log4net.ThreadContext.Properties["ServerIP"] = strServerName;
             
             if (bIncludeStackTrace)
             {
@@ -82,10 +82,10 @@ namespace LORVETRO.GenericBL
         {
             ILog log = LogManager.GetLogger("DBLog");
 
-            log4net.GlobalContext.Properties["PageName"] = strPageName;
-            log4net.GlobalContext.Properties["ApplicationName"] = "Info";
-            log4net.GlobalContext.Properties["FunctionName"] = strFunctionName;
-            log4net.GlobalContext.Properties["ServerIP"] = strServerName;
+            log4net.ThreadContext.Properties["PageName"] = strPageName;
+            log4net.ThreadContext.Properties["ApplicationName"] = "Info";
+            log4net.ThreadContext.Properties["FunctionName"] = strFunctionName;
+            log4net.ThreadContext.Properties["ServerIP"] = strServerName;
             
             log.Error( strErrorMessage);
         }

@@ -92,7 +92,7 @@ namespace LORVETRO.GenericBL
             }
             catch (Exception ex)
             {
-                xmlDoc.InnerXml = string.Empty;
+                xmlDoc.RemoveAll();
                 ErrorLog.WriteLog("CommonMethods.cs", "CreateRevokeXMDetailsXML", ex.Message.ToString());
             }
 
@@ -137,7 +137,7 @@ namespace LORVETRO.GenericBL
             }
             catch (Exception ex)
             {
-                xmlDoc.InnerXml = string.Empty;
+                xmlDoc.RemoveAll();
                 ErrorLog.WriteLog("CommonMethods.cs", "CreateScripXMDetailsXML", ex.Message.ToString());
             }
 
@@ -166,7 +166,7 @@ namespace LORVETRO.GenericBL
             }
             catch (Exception ex)
             {
-                xmlDoc.InnerXml = string.Empty;
+                xmlDoc.RemoveAll();
                 ErrorLog.WriteLog("CommonMethods.cs", "CreateXMLFromArray", ex.Message.ToString());
             }
 
@@ -567,7 +567,7 @@ namespace LORVETRO.GenericBL
                     if (strInstrument != "")
                     {
                         string strTrimmed = "";
-                        strTrimmed = strInstrument.Substring(0, 3);
+                        strTrimmed = strInstrument.Substring(0, Math.Min(3, strInstrument.Length));
                         strInstrument = (strTrimmed.ToUpper() == "FUT" || strTrimmed.ToUpper() == "OPT") ? strTrimmed : "";
                     }
                     attrInstrument.Value = strInstrument;
@@ -584,7 +584,7 @@ namespace LORVETRO.GenericBL
             }
             catch (Exception ex)
             {
-                xmlDoc.InnerXml = string.Empty;
+                xmlDoc.RemoveAll();
                 ErrorLog.WriteLog("CommonMethods.cs", "CreateBrokerageXML", ex.Message.ToString());
             }
 

@@ -193,7 +193,7 @@ namespace LORVETRO.GenericBL
             try
             {
                 string strFirstSetDate = strInputDate.Substring(0, strInputDate.IndexOf(chrSeparator));
-                string strSecondSetDate = strInputDate.Substring(strInputDate.IndexOf(chrSeparator) + 1, 2);
+                string strSecondSetDate = strInputDate.Substring(strInputDate.IndexOf(chrSeparator) + 1, strInputDate.LastIndexOf(chrSeparator) - strInputDate.IndexOf(chrSeparator) - 1);
                 string strThirdSetDate = strInputDate.Substring(strInputDate.LastIndexOf(chrSeparator) + 1);
 
                 strReturnDate = strSecondSetDate.PadLeft(2, '0').Trim() + "/" + strFirstSetDate.PadLeft(2, '0').Trim() + "/" + strThirdSetDate.Trim();
@@ -216,7 +216,7 @@ namespace LORVETRO.GenericBL
                 if (dateFormat == "DD/MM/YYYY")
                 {
                     string strFirstSetDate = strInputDate.Substring(0, strInputDate.IndexOf(chrSeparator));
-                    string strSecondSetDate = strInputDate.Substring(strInputDate.IndexOf(chrSeparator) + 1, 2);
+                    string strSecondSetDate = strInputDate.Substring(strInputDate.IndexOf(chrSeparator) + 1, strInputDate.LastIndexOf(chrSeparator) - strInputDate.IndexOf(chrSeparator) - 1);
                     string strThirdSetDate = strInputDate.Substring(strInputDate.LastIndexOf(chrSeparator) + 1);
 
                     strReturnDate = strFirstSetDate.PadLeft(2, '0').Trim() + "/" + strSecondSetDate.PadLeft(2, '0').Trim() + "/" + strThirdSetDate.Trim();
@@ -810,7 +810,8 @@ namespace LORVETRO.GenericBL
 
             try
             {
-                System.Net.Mail.MailMessage objMessage = new System.Net.Mail.MailMessage();
+                using System.Net.Mail.MailMessage objMessage = new System.Net.Mail.MailMessage();
+                using System.Net.Mail.AttachmentCollection objAttachments = objMessage.Attachments; // Mono's MailMessage.Dispose leaves them open
                 objMessage.Body = strBody;
                 objMessage.Subject = strSubject;
                 objMessage.From = new System.Net.Mail.MailAddress(strFromAddress);
@@ -827,7 +828,7 @@ namespace LORVETRO.GenericBL
                     objMessage.Attachments.Add(new System.Net.Mail.Attachment(strFilePath));
                 }
 
-                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
+                using System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
                 smtpClient.Host = GenericConfigManager.SMTP_SERVER_IPADDR;
                 smtpClient.Port = GenericConfigManager.SMTP_SERVER_PORT;
 

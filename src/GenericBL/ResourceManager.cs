@@ -8,7 +8,7 @@ namespace LORVETRO.GenericBL
     public static class ResourceManager
     {
 
-        // Locking is not provided on these variables as isolation level uncommited would be used while writing or reading the valud from the dictionary
+        // Locking is not provided on these variables as a dictionary is filled before it is published and never changed after it
         private static Dictionary<string, string> dcIN = new Dictionary<string, string>();
         private static Dictionary<string, string> dcEN = new Dictionary<string, string>();
         public static Dictionary<string, string> DCHIValue
@@ -39,18 +39,15 @@ namespace LORVETRO.GenericBL
 
                 if (dcIN.Count == 0 || dcEN.Count == 0)
                 {
-                    dcIN.Clear();
-                    dcEN.Clear();
-
                     // Messages should only be fetched for the given language
                     if (strCulture == "hi-IN")
                     {
                         for (int iRow = 0; iRow < dtDictionary.Rows.Count; iRow++)
                         {
-                            dcIN.Add(dtDictionary.Rows[iRow]["sKeyV"].ToString(), dtDictionary.Rows[iRow]["sValue"].ToString());
+                            dcTemp.Add(dtDictionary.Rows[iRow]["sKeyV"].ToString(), dtDictionary.Rows[iRow]["sValue"].ToString());
                         }
 
-                        dcTemp = dcIN;
+                        dcIN = dcTemp;
                         dtUpdateTime = DateTime.Now;
                         dcTemp = null;
                     }
@@ -58,10 +55,10 @@ namespace LORVETRO.GenericBL
                     {
                         for (int iRow = 0; iRow < dtDictionary.Rows.Count; iRow++)
                         {
-                            dcEN.Add(dtDictionary.Rows[iRow]["sKeyV"].ToString(), dtDictionary.Rows[iRow]["sValue"].ToString());
+                            dcTemp.Add(dtDictionary.Rows[iRow]["sKeyV"].ToString(), dtDictionary.Rows[iRow]["sValue"].ToString());
                         }
 
-                        dcTemp = dcEN;
+                        dcEN = dcTemp;
                         dtUpdateTime = DateTime.Now;
                         dcTemp = null;
                     }
@@ -84,8 +81,8 @@ namespace LORVETRO.GenericBL
             TimeSpan tsCacheTimeDifference = (DateTime.Now - dtUpdateTime);
             if (tsCacheTimeDifference.TotalMinutes > ConfigManager.CACHE_EXPIRATION_DURATION)
             {
-                dcIN.Clear();
-                dcEN.Clear();
+                dcIN = new Dictionary<string, string>();
+                dcEN = new Dictionary<string, string>();
                 return true;
             }
             return false;

@@ -282,7 +282,7 @@ namespace LORVETRO.GenericBL
 
                         if (isChallengeResponseSupported > 0)
                         {
-                            System.Buffer.BlockCopy(btTranId, 0, btMessage, 81 + additionalOffset, btTranId.Length);
+                            System.Buffer.BlockCopy(btTranId, 0, btMessage, btMessage.Length - isChallengeResponseSupported, btTranId.Length);
                         }
 
                         if (strOrderResponseQeuePath.Trim() != "")
@@ -393,7 +393,7 @@ namespace LORVETRO.GenericBL
 
                         if (isChallengeResponseSupported > 0)
                         {
-                            System.Buffer.BlockCopy(btTranId, 0, btMessage, 81 + additionalOffset, btTranId.Length);
+                            System.Buffer.BlockCopy(btTranId, 0, btMessage, btMessage.Length - isChallengeResponseSupported, btTranId.Length);
                         }
 
                         if (strOrderResponseQeuePath.Trim() != "")
@@ -488,7 +488,7 @@ namespace LORVETRO.GenericBL
 
                         if (isChallengeResponseSupported > 0)
                         {
-                            System.Buffer.BlockCopy(btTranId, 0, btMessage, 81 + additionalOffset, btTranId.Length);
+                            System.Buffer.BlockCopy(btTranId, 0, btMessage, btMessage.Length - isChallengeResponseSupported, btTranId.Length);
                         }
 
                         if (strOrderResponseQeuePath.Trim() != "")
@@ -659,7 +659,8 @@ namespace LORVETRO.GenericBL
             try
             {
 
-                MailMessage message = new MailMessage();
+                using MailMessage message = new MailMessage();
+                using AttachmentCollection files = message.Attachments; // Mono's MailMessage.Dispose leaves them open
                 message.From = new MailAddress(strFromAddress);
                 if (bIsHtml)
                 {
@@ -679,7 +680,7 @@ namespace LORVETRO.GenericBL
                     message.Attachments.Add(file);
                 }
 
-                SmtpClient smtp = new SmtpClient();
+                using SmtpClient smtp = new SmtpClient();
                 smtp.Host = GenericConfigManager.SMTP_SERVER_IPADDR;
                 smtp.Port = GenericConfigManager.SMTP_SERVER_PORT;
                 if (GenericConfigManager.SMTP_SSL_FLAG.ToUpper() == "false".ToUpper())

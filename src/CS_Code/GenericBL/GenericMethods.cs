@@ -235,7 +235,7 @@ namespace LORVETRO.GenericBL
             {
                 strPageName = strPageName.Contains("?") ? strPageName.Substring(0, strPageName.IndexOf("?")) : strPageName;
                 strPageName = strPageName.Substring(strPageName.LastIndexOf("/") + 1).ToUpper();
-                DataView objDataView = GenericConfigManager.TITLEHEADER_AND_ERRORMSG_DATA.Tables[0].DefaultView;
+                using DataView objDataView = new DataView(GenericConfigManager.TITLEHEADER_AND_ERRORMSG_DATA.Tables[0]);
                 if (GenericConfigManager.PAGEMENU_LIST.ContainsKey(strPageName))
                 {
                     objDataView.RowFilter = "nMenuId = " + GenericConfigManager.PAGEMENU_LIST[strPageName.ToUpper()];

@@ -207,7 +207,7 @@ namespace LORVETRO.GenericBL
                                 dsUserInFo.Merge(dsUserDetails.Tables[3]);
                         }
 
-                        if (dsUserInFo.Tables[0].Rows.Count > 0)
+                        if (dsUserInFo.Tables.Count > 0 && dsUserInFo.Tables[0].Rows.Count > 0)
                         {
                             string strOMIP = "";
                             if (Convert.ToString(dsUserInFo.Tables[0].Rows[0]["sInteractiveRemoteHostName"]) == "")
@@ -418,6 +418,7 @@ namespace LORVETRO.GenericBL
             catch (Exception ex)
             {
                 ErrorLog.WriteLog("UserInfo.cs", "GetUserDetails", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
+                throw;
             }
         }
        
@@ -529,6 +530,7 @@ namespace LORVETRO.GenericBL
             catch (Exception ex)
             {
                 ErrorLog.WriteLog("UserInfo.cs", "GetUserDetails (Redis)", GenericConfigManager.EXCEPTION_STACKTRACE_STATUS, ex);
+                throw;
             }
         }
         #endregion

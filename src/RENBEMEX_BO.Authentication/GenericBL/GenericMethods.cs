@@ -118,7 +118,7 @@ namespace LORVETRO.GenericBL
 
                         if (iManagerVersionSMSAddded > 0)
                         {
-                            Buffer.BlockCopy(OperationTerminalId, 0, bMsgToBeWritten, 81 + iManagerVersionInteratedAdded, OperationTerminalId.Length);
+                            Buffer.BlockCopy(OperationTerminalId, 0, bMsgToBeWritten, bMsgToBeWritten.Length - iManagerVersionSMSAddded, OperationTerminalId.Length);
                         }
 
                         if (sOdinManagerQueuePath.Trim() != "")
@@ -738,7 +738,7 @@ namespace LORVETRO.GenericBL
 
         public static bool IsValidNegativePrice(string sPrice)
         {
-            Regex regex = new Regex(@"[0-9.-]+");
+            Regex regex = new Regex(@"^[0-9.-]+$");
             return regex.Match(sPrice).Success;
         }
 

@@ -2651,7 +2651,7 @@ namespace LORVETRO.GenericBL
                 LORVETRO.GenericBL.ErrorLog.WriteLog("ConfigManager.cs", "PopulateConfigParams - EDIS_DP_CHECK_MODE", EDIS_DP_CHECK_MODE);
 
                 MARKET_PRICE_FROM_LLFC = GetConfigParamValue("MARKET_PRICE_FROM_LLFC");
-                LLFC_API_URL = GetConfigParamValue("MARKET_PRICE_FROM_LLFC");
+                LLFC_API_URL = GetConfigParamValue("LLFC_API_URL");
                 API_SESSION_TOKEN_KEY = GetConfigParamValue("API_SESSION_TOKEN_KEY");
 
                 IPO_EXCHANGE_GATEWAY_URL = GetConfigParamValue("IPO_EXCHANGE_GATEWAY_URL");

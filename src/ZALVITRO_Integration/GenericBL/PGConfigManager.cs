@@ -311,10 +311,10 @@ namespace LORVETRO.GenericBL
                 PG_ING_HOLDCODE = GetConfigParamValue("PG_ING_HOLDCODE");
                 PG_ING_OTAC_EXPIRY_TIME = GetConfigParamValue("PG_ING_OTAC_EXPIRY_TIME");
 
-                OTAC_FAILUREATTEMPTS = Convert.ToInt32(GetConfigParamValue("PG_ING_OTAC_FAILUREATTEMPTS"));
+                try { OTAC_FAILUREATTEMPTS = Convert.ToInt32(GetConfigParamValue("PG_ING_OTAC_FAILUREATTEMPTS")); } catch { OTAC_FAILUREATTEMPTS = 3; }
 
                 PG_PROXY_IP = GetConfigParamValue("PG_PROXY_IP");
-                PG_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PROXY_PORT"));
+                try { PG_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PROXY_PORT")); } catch { PG_PROXY_PORT = 8080; }
                 FUNDS_WITHDRAWAL_CANCELLATION_EXPIRYTIME = GetConfigParamValue("FUND_WITHDRAWAL_CANCELLATION_EXPIRYTIME");
 
                 SIB_BLKREASON_CODE = GetConfigParamValue("PG_SIB_BLKREASON_CODE");
@@ -329,7 +329,7 @@ namespace LORVETRO.GenericBL
                 PG_CBI_ENCRYPTION_KEY = GetConfigParamValue("PG_CBI_ENCRYPTION_KEY");
 
                 PG_PNB_PROXY_IP = GetConfigParamValue("PG_PNB_PROXY_IP");
-                PG_PNB_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PNB_PROXY_PORT"));
+                try { PG_PNB_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PNB_PROXY_PORT")); } catch { PG_PNB_PROXY_PORT = 8080; }
                 PG_PNB_PROXY_USERNAME = GetConfigParamValue("PG_PNB_PROXY_USERNAME");
                 PG_PNB_PROXY_PWD = GetConfigParamValue("PG_PNB_PROXY_PWD");
 

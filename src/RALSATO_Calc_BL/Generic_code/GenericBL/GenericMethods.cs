@@ -286,9 +286,9 @@ namespace LORVETRO.GenericBL
                 document = null;
                 if (bSuccess)
                 {
-                    Stream strm = new FileStream(strDestFilePath, FileMode.Open);
+                    Stream strm = new MemoryStream(File.ReadAllBytes(strDestFilePath));
                     PdfReader reader = new PdfReader(strm);
-                    PdfStamper stamper = new PdfStamper(reader, strm);
+                    PdfStamper stamper = new PdfStamper(reader, new FileStream(strDestFilePath, FileMode.Create));
                     stamper.SetEncryption(false, strPdfEncryptPwd, strPdfEncryptPwd, PdfWriter.AllowCopy);
                     stamper.SetEncryption(false, strPdfEncryptPwd, strPdfEncryptPwd, PdfWriter.AllowPrinting);
                     stamper.FreeTextFlattening = true;
@@ -901,7 +901,7 @@ namespace LORVETRO.GenericBL
                 {
                     if (!string.IsNullOrWhiteSpace(strDisclaimerId) && strDisclaimerId != "-1")
                     {
-                        DataView objView = dsDisclaimerDetails.Tables[0].DefaultView;
+                        using DataView objView = new DataView(dsDisclaimerDetails.Tables[0]);
                         objView.RowFilter = "sDisclaimerId = '" + strDisclaimerId + "'";
                         objTable = objView.ToTable();
 
@@ -975,7 +975,7 @@ namespace LORVETRO.GenericBL
             StringBuilder strBld_QueryStr = new StringBuilder();
             foreach (string strVal in parsArr_Values)
             {
-                strBld_QueryStr.Append("'" + strVal + "'");
+                strBld_QueryStr.Append("'" + strVal.Replace("'", "''") + "'");
                 strBld_QueryStr.Append(",");
             }
             if (strBld_QueryStr.ToString().EndsWith(","))

@@ -267,7 +267,7 @@ namespace LORVETRO.GenericBL
                 MF_EXCHBSE = GetConfigParamValue("MF_EXCHBSE");
 
                 MF_PROXY_IP = GetConfigParamValue("PG_PROXY_IP");
-                MF_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PROXY_PORT"));
+                try { MF_PROXY_PORT = Convert.ToInt32(GetConfigParamValue("PG_PROXY_PORT")); } catch { MF_PROXY_PORT = 8080; }
                 MF_PROXY_USERNAME = GetConfigParamValue("PG_PROXY_USERNAME");
                 MF_PROXY_PWD = GetConfigParamValue("PG_PROXY_PWD");
                 MF_KARVY_OLD = GetConfigParamValue("MF_KARVY_OLD");
