@@ -742,7 +742,7 @@ namespace LORVETRO.GenericBL
                 ErrorLog.WriteLog("CommonMethod.cs", "PostFundTransferResponse", "URL: " + strReqURL + " JSON Request : " + strRequest);
 
                 HttpWebRequest httpRequest = null;
-                System.Net.ServicePointManager.ServerCertificateValidationCallback += new System.Net.Security.RemoteCertificateValidationCallback(customXertificateValidation);
+                System.Net.ServicePointManager.ServerCertificateValidationCallback += new System.Net.Security.RemoteCertificateValidationCallback(customCertificateValidation);
                 System.Net.ServicePointManager.Expect100Continue = true;
                 System.Net.ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
                 System.Net.ServicePointManager.DefaultConnectionLimit = 9999;

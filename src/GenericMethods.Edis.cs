@@ -53,7 +53,7 @@ namespace LORVETRO.GenericBL
             }
         }
 
-        private static bool customXertificateValidation
+        private static bool customCertificateValidation
                 (object sender, System.Security.Cryptography.X509Certificates.X509Certificate cert
                 , System.Security.Cryptography.X509Certificates.X509Chain chain
                 , System.Net.Security.SslPolicyErrors error)

@@ -521,11 +521,11 @@ namespace LORVETRO.GenericBL
             try
             {
 
-                Database BazDB;
-                BazDB = DatabaseFactory.CreateDatabase(GenericConfigManager.PG_CONN_STRING);
+                Database objDB;
+                objDB = DatabaseFactory.CreateDatabase(GenericConfigManager.PG_CONN_STRING);
 
                 // Start the stored procedure execution
-                BazDB.ExecuteScalar("stp_WAStartup");
+                objDB.ExecuteScalar("stp_WAStartup");
 
             }
             catch (Exception ex)
@@ -668,9 +668,9 @@ namespace LORVETRO.GenericBL
                 }
                 message.Body = strBody;
                 message.Subject = strSubject;
-                for (int iCountja = 0; iCountja < lstToAddress.Count; iCountja++)
+                for (int iCount = 0; iCount < lstToAddress.Count; iCount++)
                 {
-                    message.To.Add(new MailAddress(lstToAddress[iCountja]));
+                    message.To.Add(new MailAddress(lstToAddress[iCount]));
                 }
                 message.Priority = MailPriority.High;
 

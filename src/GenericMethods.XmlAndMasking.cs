@@ -192,12 +192,12 @@ namespace LORVETRO.GenericBL
 
                 if (strFlag == "0")
                 {
-                    string nacheSessionReqUrl = ConfigManager.CACHE_SERVICE_URL + "deleteKeys?pattern=" + System.Web.HttpUtility.UrlEncode("*SESSION*");
+                    string cacheSessionReqUrl = ConfigManager.CACHE_SERVICE_URL + "deleteKeys?pattern=" + System.Web.HttpUtility.UrlEncode("*SESSION*");
                     if (ConfigManager.NETNETADMIN_REST_API_LOGGING == "ON")
                     {
-                        ErrorLog.WriteLog("CommonMethods.cs ", "CheckUpdateBODLogTime", string.Format("CacheService Request URL: {0}", nacheSessionReqUrl));
+                        ErrorLog.WriteLog("CommonMethods.cs ", "CheckUpdateBODLogTime", string.Format("CacheService Request URL: {0}", cacheSessionReqUrl));
                     }
-                    NodeResponse responseData = RestClientHelper.Delete<NodeResponse>(nacheSessionReqUrl, false, null);
+                    NodeResponse responseData = RestClientHelper.Delete<NodeResponse>(cacheSessionReqUrl, false, null);
                     if (responseData != null && ConfigManager.NETNETADMIN_REST_API_LOGGING == "ON")
                     {
                         ErrorLog.WriteLog("CommonMethods.cs ", "CheckUpdateBODLogTime", string.Format("CacheService Response Status: {0} code: {1} mesage : {2}", responseData?.status, responseData?.code, responseData?.message));
