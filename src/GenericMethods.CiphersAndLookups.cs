@@ -86,8 +86,7 @@ namespace LORVETRO.GenericBL
                 IxviVio.CryptoMode encType = IxviVio.CryptoMode.AES;
                 
                 IxviVio oIxviVio = new IxviVio(encType);
-                string value = oIxviVio.UnCompress(data);
-                return value;
+                return oIxviVio.UnCompress(data);
             }
             catch (Exception ex)
             {
@@ -564,8 +563,7 @@ namespace LORVETRO.GenericBL
             byte[] cipherTextBytes = new byte[textDataBytes.Length + 16];
             System.Array.Copy(iv, 0, cipherTextBytes, 0, 16);
             System.Array.Copy(textDataBytes, 0, cipherTextBytes, 16, textDataBytes.Length);
-            string Encr_Data = Convert.ToBase64String(engine.CreateEncryptor().TransformFinalBlock(cipherTextBytes, 0, cipherTextBytes.Length));
-            return Encr_Data;
+            return Convert.ToBase64String(engine.CreateEncryptor().TransformFinalBlock(cipherTextBytes, 0, cipherTextBytes.Length));
         }
 
         public static string DecryptData(string EncryptedText, string Encryptionkey, bool PGReconcilation)
@@ -596,8 +594,7 @@ namespace LORVETRO.GenericBL
                 System.Array.Copy(cipherText, 16, data, 0, data.Length);
                 byte[] plainText;
                 plainText = rEngine.CreateDecryptor().TransformFinalBlock(data, 0, data.Length);
-                string Decr_Data = UTF8Encoding.UTF8.GetString(plainText);
-                return Decr_Data;
+                return UTF8Encoding.UTF8.GetString(plainText);
             }
             catch (Exception ex)
             {

@@ -644,7 +644,7 @@ namespace LORVETRO.GenericBL
             RNGCryptoServiceProvider rnd = new RNGCryptoServiceProvider();
             byte[] bRandom = new byte[4];
 
-            int iFiveDigit = (Convert.ToInt32(ConfigManager.VTS_OTP_LENGTH)) != 0 ? Convert.ToInt32(ConfigManager.VTS_OTP_LENGTH) : 6;
+            int iFiveDigit = ConfigManager.VTS_OTP_LENGTH != 0 ? ConfigManager.VTS_OTP_LENGTH : 6;
 
             char[] serial = new char[iFiveDigit];
             for (int i = 0; i < iFiveDigit; i++)

@@ -171,9 +171,9 @@ namespace LORVETRO.GenericBL
                 
                 string strMsg = strMessage.ToString().Trim();
 
-                if (strMsg.Length > Convert.ToInt32(ConfigManager.SMS_MESSAGE_LENGTH))
+                if (strMsg.Length > ConfigManager.SMS_MESSAGE_LENGTH)
                 {
-                    strMsg = strMsg.Substring(0, Convert.ToInt32(ConfigManager.SMS_MESSAGE_LENGTH));
+                    strMsg = strMsg.Substring(0, ConfigManager.SMS_MESSAGE_LENGTH);
                 }
 
                 byte[] btMSG = Encoding.ASCII.GetBytes(strMsg.Trim());

@@ -104,10 +104,10 @@ namespace LORVETRO.GenericBL
                                     break;
                             }
                         }
-                        iBold = strBold.ToUpper().Equals("TRUE") ? iBold = (int)Font.BOLD : iBold = (int)Font.NORMAL;
-                        iItalic = strItalic.ToUpper().Equals("TRUE") ? iItalic = (int)Font.ITALIC : iItalic = (int)Font.NORMAL;
-                        iUnderline = strUnderline.ToUpper().Equals("TRUE") ? iUnderline = (int)Font.UNDERLINE : iUnderline = (int)Font.NORMAL;
-                        iStrikeThrough = strStrikeThrough.ToUpper().Equals("TRUE") ? iStrikeThrough = (int)Font.STRIKETHRU : iStrikeThrough = (int)Font.NORMAL;
+                        iBold = strBold.ToUpper().Equals("TRUE") ? Font.BOLD : Font.NORMAL;
+                        iItalic = strItalic.ToUpper().Equals("TRUE") ? Font.ITALIC : Font.NORMAL;
+                        iUnderline = strUnderline.ToUpper().Equals("TRUE") ? Font.UNDERLINE : Font.NORMAL;
+                        iStrikeThrough = strStrikeThrough.ToUpper().Equals("TRUE") ? Font.STRIKETHRU : Font.NORMAL;
                         iStyle = iBold | iItalic | iUnderline | iStrikeThrough;
                         coll_Font.Add(strName, FontFactory.GetFont(strDefaultFont, float.Parse(strSize), iStyle));
                     }
@@ -131,10 +131,10 @@ namespace LORVETRO.GenericBL
                     string strFontStyle = string.Empty;
 
                     Hashtable coll_AlignAssign = new Hashtable();
-                    coll_AlignAssign.Add("LEFT", (int)Element.ALIGN_LEFT);
-                    coll_AlignAssign.Add("CENTER", (int)Element.ALIGN_CENTER);
-                    coll_AlignAssign.Add("CENTRE", (int)Element.ALIGN_CENTER);
-                    coll_AlignAssign.Add("RIGHT", (int)Element.ALIGN_RIGHT);
+                    coll_AlignAssign.Add("LEFT", Element.ALIGN_LEFT);
+                    coll_AlignAssign.Add("CENTER", Element.ALIGN_CENTER);
+                    coll_AlignAssign.Add("CENTRE", Element.ALIGN_CENTER);
+                    coll_AlignAssign.Add("RIGHT", Element.ALIGN_RIGHT);
 
                     PdfWriter pdfWriter = PdfWriter.GetInstance(document, new FileStream(strDestFilePath, FileMode.Create));
                     xmlTagMapDoc.LoadXml(sbTemplateContent.ToString());
@@ -1112,8 +1112,7 @@ namespace LORVETRO.GenericBL
             {
                 sbyte chr = (sbyte)(ASCIIEncoding.ASCII.GetBytes(strUserId.Substring(i, 1))[0]);
                 sbyte key = 0x6f;
-                int elea = (chr ^ key);
-                strHex = strHex + ToHexadecimal(elea);
+                strHex = strHex + ToHexadecimal(chr ^ key);
             }
 
             return strHex;

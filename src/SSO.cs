@@ -673,9 +673,7 @@ namespace LORVETRO.GenericBL
         {
             ICryptoTransform oCryptoTransform = CreateDES().CreateEncryptor();
             byte[] arrbPlainText = System.Text.Encoding.Unicode.GetBytes(PlainText);
-            byte[] arrbEncrypted = oCryptoTransform.TransformFinalBlock(arrbPlainText, 0, arrbPlainText.Length);
-
-            return arrbEncrypted;
+            return oCryptoTransform.TransformFinalBlock(arrbPlainText, 0, arrbPlainText.Length);
         }
 
         public static string Decrypt(String CypherText)
